@@ -1,0 +1,77 @@
+using BRIVABEX.Domain;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace BRIVABEX.ApiClient
+{
+    /// <summary>
+    /// Each operation uses a different view of a quotation: full model for writes, grid rows for
+    /// listing, detail form for a single read.
+    /// </summary>
+    public class QuotationService : IQuotationService
+    {
+        IApiClientService<Quotation> _quotationService;
+        IApiClientService<QuotationForGrid> _quotationForGridService;
+        IApiClientService<QuotationDetails> _quotationDetailsService;
+        IApiClientService<QuotationForDetail> _quotationForDetailService;
+        /// <summary>
+        /// Parameter names are out of order (clientService3 before clientService2); assignment goes
+        /// by type, so keep the pairs matched when editing.
+        /// </summary>
+        public QuotationService(IApiClientService<Quotation> clientService, IApiClientService<QuotationForGrid> clientService1, 
+            IApiClientService<QuotationDetails> clientService3, IApiClientService<QuotationForDetail> clientService2)
+        {
+            _quotationService = clientService;
+            _quotationForGridService = clientService1;
+            _quotationDetailsService = clientService3;
+            _quotationForDetailService = clientService2;
+        }
+        public async Task<bool> Delete(int? id)
+        {
+            return await _quotationService.Delete("Quotations/", id);
+        }
+
+        /// <summary>
+        /// A null id yields a route ending in "ConfirmBooking/" with no id, since id?.ToString()
+        /// gives null and concatenation treats it as empty.
+        /// </summary>
+        public async Task<bool> ConfirmBooking(int? id)
+        {
+            return await _quotationService.GetBool("Quotations/ConfirmBooking/" + id?.ToString());
+        }
+
+        /// <summary>
+        /// Reads through the detail client, so the result is QuotationForDetail, not the Quotation
+        /// that Post and Put send.
+        /// </summary>
+        public async Task<QuotationForDetail> Get(int? id)
+        {
+            return await _quotationForDetailService.Get("Quotations/", id);
+        }
+
+        public async Task<IEnumerable<QuotationForGrid>> GetAll()
+        {
+            return await _quotationForGridService.GetAll("Quotations");
+        }
+
+        public async Task<QuotationDetails> GetQuotationsByType(int type)
+        {
+            return await _quotationDetailsService.Get("Quotations/GetQuotationsByType/" + type.ToString());
+        }
+
+        /// <summary>
+        /// Returns only the new Id from the created record; PostData must return a non-null object,
+        /// or this line throws.
+        /// </summary>
+        public async Task<int> Post(Quotation model)
+        {
+            var x = await _quotationService.PostData("Quotations", model);
+            return x.Id;
+        }
+
+        public async Task<bool> Put(Quotation model, int? id)
+        {
+            return await _quotationService.Put("Quotations/", model, id);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using CM.Domain;
+
+namespace CM.ApiClient
+{
+    /// <summary>
+    /// Client contract for newsletters and email.
+    /// </summary>
+    public interface IMailService
+    {
+
+        Task<bool> SubscribeToNewsletter(Newsletter model);
+
+
+        Task<string> UnSubscribeToNewsletter(string email);
+
+        /// <summary>
+        /// Despite its name, this returns void, so callers cannot await it or observe a failure.
+        /// </summary>
+        void SendEmailAsync(string recipentEmail, string messageHtmlTxt, string subject, string attachment = "");
+
+        /// <summary>
+        /// The template type is an int code.
+        /// </summary>
+        Task<EmailTemplate> GetEmailTemplate(int templateType);
+    }
+}
