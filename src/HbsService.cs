@@ -26,14 +26,14 @@ namespace CM.ApiClient
         private readonly IApiClientService<RoomTypeByDate> _clientService15;
         private readonly IApiClientService<Booking> _clientService7;
         private readonly IApiClientService<EcoTax> _clientService11;
-        private readonly IApiClientService<BookingService> _clientService12;
+        private readonly IApiClientService<CM.Domain.BookingService> _clientService12;
         private readonly IApiClientService<TempBooking> _clientService5;
         private readonly IApiClientService<Country>_clientService6;
 
         public HbsService(IApiClientService<VwBookingQuantity> clientServiceVw, IApiClientService<RoomTypeForHbs> clientService1, IExtendedApiClientService<RoomTypeForHbs, HbsSearchModel> clientService2, 
                 IApiClientService<BookingModelForHbs> clientService3, IApiClientService<BookingPriceModel> clientPriceService, IApiClientService<string> clientService4, IApiClientService<Tenant> clientService10,
                 IApiClientService<Property> clientService9, IApiClientService<Customer> clientService8, IApiClientService<Room> clientService13, IApiClientService<Coupon> clientService14,
-                IApiClientService<RoomTypeByDate> clientService15, IApiClientService<Booking> clientService7, IApiClientService<EcoTax> clientService11, IApiClientService<BookingService> clientService12,
+                IApiClientService<RoomTypeByDate> clientService15, IApiClientService<Booking> clientService7, IApiClientService<EcoTax> clientService11, IApiClientService<CM.Domain.BookingService> clientService12,
                 IApiClientService<TempBooking> clientService5, IApiClientService<Country> clientService6
             )
         {
@@ -157,7 +157,7 @@ namespace CM.ApiClient
         {
             return await _clientService1.Get("Hbs/GetRoomTypesForHbs/"+id);
         }
-        public async Task<(string bookingRef, decimal defaultPrice)> BookRoom(BookingModelForHbs model)
+        public async Task<(string bookingRef, decimal totalPayable)> BookRoom(BookingModelForHbs model)
         {
             var result = await _clientService3.PostData("Hbs/BookNow", model);
             // Throws a NullReferenceException if the post returns no booking, since result is

@@ -7,10 +7,10 @@ namespace CM.ApiClient
     /// </summary>
     public interface IBookingServiceService
     {
-        Task<BookingService> Get(int? id);
-        Task<IEnumerable<BookingService>> GetAll();
-        Task<bool> Post(BookingService model);
-        Task<bool> Put(BookingService model, int? id);
+        Task<CM.Domain.BookingService> Get(int? id);
+        Task<IEnumerable<CM.Domain.BookingService>> GetAll();
+        Task<bool> Post(CM.Domain.BookingService model);
+        Task<bool> Put(CM.Domain.BookingService model, int? id);
         Task<bool> Delete(int? id);
 
 

@@ -30,11 +30,11 @@ namespace CM.ApiClient
         private readonly IApiClientService<RoomTypeByDate> _clientService15;
         private readonly IApiClientService<Booking> _clientService7;
         private readonly IApiClientService<EcoTax> _clientService11;
-        private readonly IApiClientService<BookingService> _clientService12;
+        private readonly IApiClientService<CM.Domain.BookingService> _clientService12;
         private readonly IApiClientService<TempBooking> _clientService5;
         private readonly IApiClientService<Country> _clientService6;
 
-        public RoomTypeService(IApiClientService<RoomType> clientService, IApiClientService<VwBookingQuantity> clientServiceVw, IApiClientService<USP_GetRoomTypeswithRoomCount_Result> roomCountService, IApiClientService<RoomTypeForHbs> clientService1, IApiClientService<HbsSearchModel> clientService2, IApiClientService<BookingModelForHbs> clientService3, IApiClientService<BookingPriceModel> clientPriceService, IApiClientService<string> clientService4, IApiClientService<Tenant> clientService10, IApiClientService<Property> clientService9, IApiClientService<Customer> clientService8, IApiClientService<Room> clientService13, IApiClientService<Coupon> clientService14, IApiClientService<RoomTypeByDate> clientService15, IApiClientService<Booking> clientService7, IApiClientService<EcoTax> clientService11, IApiClientService<BookingService> clientService12, IApiClientService<TempBooking> clientService5, IApiClientService<Country> clientService6)
+        public RoomTypeService(IApiClientService<RoomType> clientService, IApiClientService<VwBookingQuantity> clientServiceVw, IApiClientService<USP_GetRoomTypeswithRoomCount_Result> roomCountService, IApiClientService<RoomTypeForHbs> clientService1, IApiClientService<HbsSearchModel> clientService2, IApiClientService<BookingModelForHbs> clientService3, IApiClientService<BookingPriceModel> clientPriceService, IApiClientService<string> clientService4, IApiClientService<Tenant> clientService10, IApiClientService<Property> clientService9, IApiClientService<Customer> clientService8, IApiClientService<Room> clientService13, IApiClientService<Coupon> clientService14, IApiClientService<RoomTypeByDate> clientService15, IApiClientService<Booking> clientService7, IApiClientService<EcoTax> clientService11, IApiClientService<CM.Domain.BookingService> clientService12, IApiClientService<TempBooking> clientService5, IApiClientService<Country> clientService6)
         {
             _clientService = clientService;
             _clientServiceVw = clientServiceVw;

@@ -404,7 +404,7 @@ public class BookingViewModelService : IBookingViewModelService
             // The service rate is treated as gross, so VAT is extracted at the service's own
             // percent.
             var vatAmt=amt-(amt/(1+(breakfastService.VATPercent/100)));
-            var bService = new BookingService
+            var bService = new CM.Domain.BookingService
             {
                 BookingId = bookingId,
                 BillDate = billDate.AddDays(i),

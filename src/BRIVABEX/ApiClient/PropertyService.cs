@@ -1,6 +1,6 @@
-using BRIVABEX.Domain;
+using CM.Domain;
 
-namespace BRIVABEX.ApiClient
+namespace CM.ApiClient
 {
     /// <summary>
     /// Thin wrapper over the generic API client; one client serves full Property records, the other

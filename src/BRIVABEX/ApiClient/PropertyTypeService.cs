@@ -1,8 +1,8 @@
-using BRIVABEX.Domain;
+using CM.Domain;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
-namespace BRIVABEX.ApiClient
+namespace CM.ApiClient
 {
     /// <summary>
     /// Same CRUD shape as PropertyService, keyed by the PropertyTypes route.

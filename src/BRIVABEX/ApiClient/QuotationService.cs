@@ -1,8 +1,8 @@
-using BRIVABEX.Domain;
+using CM.Domain;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
-namespace BRIVABEX.ApiClient
+namespace CM.ApiClient
 {
     /// <summary>
     /// Each operation uses a different view of a quotation: full model for writes, grid rows for

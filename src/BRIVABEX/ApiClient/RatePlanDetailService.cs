@@ -1,6 +1,6 @@
-using BRIVABEX.Domain;
+using CM.Domain;
 
-namespace BRIVABEX.ApiClient
+namespace CM.ApiClient
 {
     /// <summary>
     /// CRUD plus bulk operations on all details belonging to one rate plan.

@@ -1,6 +1,6 @@
-using BRIVABEX.Domain;
+using CM.Domain;
 
-namespace BRIVABEX.ApiClient
+namespace CM.ApiClient
 {
     /// <summary>
     /// Combines writes on RatePlan with reads from the VwRatePlan view and a drop-down projection.

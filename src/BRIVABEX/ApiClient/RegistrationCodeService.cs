@@ -1,8 +1,8 @@
-using BRIVABEX.Domain;
+using CM.Domain;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Options;
 
-namespace BRIVABEX.ApiClient;
+namespace CM.ApiClient;
 
 /// <summary>
 /// Manages registration codes; the context accessor and config are stored but not read by any

@@ -1,6 +1,6 @@
-using BRIVABEX.Domain;
+using CM.Domain;
 
-namespace BRIVABEX.ApiClient;
+namespace CM.ApiClient;
 
 /// <summary>
 /// Each report posts a RoomsSpParameter date range to its own route and materialises the result

@@ -1,7 +1,7 @@
-using BRIVABEX.Domain;
+using CM.Domain;
 
 
-namespace BRIVABEX.ApiClient
+namespace CM.ApiClient
 {
     /// <summary>
     /// Reads menus and role mappings; writes send whole lists so one role's mappings go in a single

@@ -1,0 +1,6 @@
+namespace CM.Domain;
+
+public class AppConfig
+{
+    public string WebApiUrl { get; set; }
+}

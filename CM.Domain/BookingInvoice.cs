@@ -1,0 +1,7 @@
+namespace CM.Domain;
+
+public class BookingInvoice
+{
+    public DateTime InvoiceDate { get; set; }
+    public string InvoiceNo { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace CM.Domain;
+
+public class CountryWiseGuest
+{
+    public string CountryName { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace CM.Domain;
+
+public class RatePlan
+{
+}

@@ -1,0 +1,6 @@
+namespace CM.Domain;
+
+public class RatePlanForDropDown
+{
+    public int Id { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace CM.Domain;
+
+public class RegistrationCode
+{
+    public string Code { get; set; }
+}

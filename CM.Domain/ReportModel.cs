@@ -1,0 +1,7 @@
+namespace CM.Domain;
+
+public class ReportModel
+{
+    public int? RoomId { get; set; }
+    public int? RoomStatusId { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace CM.Domain;
+
+public class Room
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace CM.Domain;
+
+public class SytarConfig
+{
+    public int Id { get; set; }
+}

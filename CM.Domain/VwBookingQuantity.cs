@@ -1,0 +1,6 @@
+namespace CM.Domain;
+
+public class VwBookingQuantity
+{
+    public int? Quantity { get; set; }
+}
