@@ -124,9 +124,8 @@ public class BookingViewModelService : IBookingViewModelService
                 bookingViewModel.NewBooking.VAT = bookingViewModel.NewBooking.TotalPayable - (bookingViewModel.NewBooking.TotalPayable / (1 + (currentVatPercent / 100)));
 
                 // Spreads one overall discount across bookings. With a TotalDiscount of 150 and a
-                // payable of 100, this booking gets 100 and 50 is left for the next one. After
-                // that, the remainder is applied in full to every further booking, because it is
-                // never reduced in the else branch.
+                // payable of 100, this booking gets 100 and 50 is left for the next one, which
+                // takes the remainder and leaves nothing for the bookings after it.
                 if (bookingViewModel.NewBooking.TotalDiscount > bookingViewModel.NewBooking.TotalPayable)
                 {
                     bookingViewModel.NewBooking.Discount = bookingViewModel.NewBooking.TotalPayable;
@@ -135,6 +134,7 @@ public class BookingViewModelService : IBookingViewModelService
                 else
                 {
                     bookingViewModel.NewBooking.Discount = bookingViewModel.NewBooking.TotalDiscount;
+                    bookingViewModel.NewBooking.TotalDiscount -= bookingViewModel.NewBooking.Discount;
                 }
                 
                 var booking=await _bookingService.Post(bookingViewModel.NewBooking);

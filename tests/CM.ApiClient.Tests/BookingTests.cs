@@ -1,0 +1,159 @@
+using CM.ApiClient.ViewModelService;
+
+namespace CM.ApiClient.Tests;
+
+public class BookingTests(CmApiFixture api) : ApiTest(api)
+{
+    private static decimal? Number(JsonNode request, string name) => (decimal?)request["body"]![name];
+
+    [Fact]
+    public async Task J7_post_a_booking_then_read_it_its_history_and_room_mappings()
+    {
+        var bookings = Get<IBookingService>();
+
+        var booking = await bookings.Post(new Booking { BookingRefNo = "R1", Guests = 2 });
+        Reply("GET", "Bookings/1", new[] { booking });
+        Reply("GET", "BookingHistories/GetBookingHistoryByBookingId/1", new[] { new { bookingId = 1, actionDesc = "created" } });
+        Reply("GET", "BookingRoomMappings/GetBookingRoomMappingByBookingId/1", new[] { new { id = 4, bookingId = 1, roomId = 15 } });
+
+        Assert.Equal(1, booking.Id);
+        Assert.Equal("R1", (await bookings.Get(1)).BookingRefNo);
+        Assert.Equal("created", (await bookings.GetHistoryByBookingId(1)).Single().ActionDesc);
+        Assert.Equal(15, (await bookings.GetBookingRoomMappingByBookingId(1)).Single().RoomId);
+        Assert.Equal(2, Number(Sent("POST", "Bookings").Single(), "guests"));
+    }
+
+    [Fact]
+    public async Task Invoices_by_company_keep_only_checked_out_bookings_with_money_owed_that_have_not_ended()
+    {
+        var tomorrow = DateTime.Now.AddDays(1);
+        Reply("GET", "Bookings/GetBookingByCompany/7", new[]
+        {
+            new Booking { Id = 1, BookingType = 3, TotalPayable = 100, TotalPaid = 40, ToDate = tomorrow },
+            new Booking { Id = 2, BookingType = 2, TotalPayable = 100, TotalPaid = 40, ToDate = tomorrow },
+            new Booking { Id = 3, BookingType = 3, TotalPayable = 100, TotalPaid = 100, ToDate = tomorrow },
+            new Booking { Id = 4, BookingType = 3, TotalPayable = 100, TotalPaid = 40, ToDate = DateTime.Now.AddDays(-2) },
+        });
+
+        Assert.Equal(1, (await Get<IBookingService>().GetBookingForInvoiceByCompany(7)).Single().Id);
+    }
+
+    [Fact]
+    public async Task The_grid_sends_day_first_dates_and_an_empty_booking_read_throws()
+    {
+        var bookings = Get<IBookingService>();
+
+        await bookings.GetAllBookingForGrid(new DateTime(2027, 3, 5), new DateTime(2027, 3, 6));
+
+        Assert.Single(Sent("GET", "Bookings/GetBookingsForGrid?fromDate=05-03-2027&toDate=06-03-2027"));
+        await Assert.ThrowsAsync<InvalidDataException>(() => bookings.Get(9));
+    }
+
+    private static BookingViewModel Form(string rooms, int nights, int board, int bookingType, decimal totalDiscount) => new()
+    {
+        NewCustomer = new Customer { FirstName = "Ann", Email = "ann@example.com" },
+        NewBooking = new Booking
+        {
+            FromDate = new DateTime(2027, 1, 5), ToDate = new DateTime(2027, 1, 5).AddDays(nights), RatePlan = 1,
+            RoomTxt = rooms, Board = board, BookingType = bookingType, TotalDiscount = totalDiscount
+        },
+        AddEcoTax = true
+    };
+
+    private void PriceAndBookingsReadBack(int nights, int bookings)
+    {
+        Reply("GET", $"RoomTypeByDates/GetRoomPriceByDatesWithRange/2027-01-05/{new DateTime(2027, 1, 5).AddDays(nights):yyyy-MM-dd}/15_1/1",
+            new BookingPriceModel { Amount = 100, StayPrices = [new StayPrice(), new StayPrice()] });
+        for (var id = 1; id <= bookings; id++)
+        {
+            Reply("GET", $"Bookings/GetBookingForEdit/{id}", new Booking { Id = id, TotalPayable = 120 });
+        }
+    }
+
+    private List<string> History() => Sent("POST", "BookingHistories/").Select(request => (string)request["body"]!["actionDesc"]).ToList();
+
+    [Fact]
+    public async Task J8_create_booking_posts_the_customer_bookings_prices_breakfast_eco_tax_and_history()
+    {
+        PriceAndBookingsReadBack(3, 2);
+        Store("Services", new { id = 17, rate = 10, vatPercent = 10, serviceName = "Breakfast" });
+
+        await Get<IBookingViewModelService>().CreateBooking(Form("2-15-2-1-120", 3, 3, 1, 0), "ann", 5, 8, 9, "11:00", 20);
+
+        Assert.Equal("Ann", (string)Sent("POST", "Customers").Single()["body"]!["firstName"]);
+        var posted = Sent("POST", "Bookings");
+        Assert.Equal(2, posted.Count);
+        Assert.All(posted, booking =>
+        {
+            Assert.Equal(120, Number(booking, "totalPayable"));
+            Assert.Equal(20, Number(booking, "vat"));
+            Assert.Equal(1, Number(booking, "customer"));
+            Assert.Equal(15, Number(booking, "roomId"));
+        });
+        Assert.Equal([120m, 120m], Sent("POST", "BookingRoomMappings").Select(mapping => Number(mapping, "amount")));
+        Assert.Equal(2, Sent("POST", "StayPrice/PostStayPrice/1").Single()["body"]!.AsArray().Count);
+        Assert.Single(Sent("POST", "StayPrice/PostStayPrice/2"));
+        var breakfast = Sent("POST", "BookingService");
+        Assert.Equal(6, breakfast.Count);
+        Assert.All(breakfast, row => Assert.Equal(30, Number(row, "totalAmount")));
+        Assert.Equal("2027-01-07T00:00:00", (string)breakfast[2]["body"]!["billDate"]);
+        Assert.Equal([3m, 3m], Sent("POST", "EcoTax").Select(tax => Number(tax, "totalPayable")));
+        Assert.Equal([1m, 2m], Sent("POST", "EcoTaxMapping").Select(mapping => Number(mapping, "ecoTaxId")));
+        Assert.Equal(123, Number(Sent("PUT", "Bookings/1").Last(), "totalPayable"));
+        Assert.Equal(
+            ["Booking created by ann for 120", "3 Breakfast added by ann", "Total payable changed From 120 To 210 by ann", "EcoTax of 3 recorded by ann"],
+            History().Take(4));
+    }
+
+    [Fact]
+    public async Task The_overall_discount_is_used_up_once_and_the_eco_tax_stops_at_five_per_person()
+    {
+        PriceAndBookingsReadBack(12, 3);
+
+        await Get<IBookingViewModelService>().CreateBooking(Form("3-15-2-0-100", 12, 1, 1, 150), "ann", 5, 8, 9, "11:00", 20);
+
+        Assert.Equal([100m, 50m, 0m], Sent("POST", "Bookings").Select(booking => Number(booking, "discount")));
+        Assert.All(Sent("POST", "EcoTax"), tax => Assert.Equal(10, Number(tax, "totalPayable")));
+    }
+
+    [Fact]
+    public async Task A_quotation_booking_posts_the_quotation_first_and_puts_it_back_with_the_booking_ids()
+    {
+        PriceAndBookingsReadBack(2, 2);
+
+        await Get<IBookingViewModelService>().CreateBooking(Form("2-15-2-0-100", 2, 1, 4, 0), "ann", 5, 8, 9, "11:00", 20);
+
+        var requests = Requests();
+        Assert.True(requests.FindIndex(request => (string)request["route"] == "Quotations") < requests.FindIndex(request => (string)request["route"] == "Bookings"));
+        Assert.All(Sent("POST", "Bookings"), booking => Assert.Equal(1, Number(booking, "quotationId")));
+        Assert.Equal("[1,2]", Sent("PUT", "Quotations/1").Single()["body"]!["bookingId"]!.ToJsonString());
+    }
+
+    [Fact]
+    public async Task Edit_booking_adds_a_customer_for_a_new_email_and_logs_room_and_date_changes()
+    {
+        Store("Bookings", new { id = 7 });
+        Store("Rooms", new { id = 15, name = "101" });
+        Store("Rooms", new { id = 16, name = "102" });
+        Reply("GET", "BookingRoomMappings/GetBookingRoomMappingByBookingId/7", new[] { new { id = 3, bookingId = 7, roomId = 15 } });
+        var form = new BookingViewModel
+        {
+            CustEmail = "old@example.com",
+            NewCustomer = new Customer { Id = 4, Email = "new@example.com" },
+            NewBooking = new Booking
+            {
+                Id = 7, RoomId = 16, BookingType = 2, FromDate = new DateTime(2027, 1, 5), ToDate = new DateTime(2027, 1, 8),
+                FromDateBeforeEdit = "2027-01-04", ToDateBeforeEdit = "2027-01-08"
+            }
+        };
+
+        await Get<IBookingViewModelService>().EditBooking(form, "ann", 5, "11:00", 20);
+
+        Assert.Equal(0, Number(Sent("POST", "Customers").Single(), "id"));
+        Assert.Equal(1, Number(Sent("PUT", "Bookings/7").Single(), "customer"));
+        Assert.Equal(15, Number(Sent("POST", "Rooms/UpdateRoomStatus").Single(), "roomId"));
+        Assert.Equal(
+            ["Room changed by ann from 101 to 102", "Guest Checked In by ann", "Booking dates changed From 2027/01/04-2027/01/08 To 2027/01/05-2027/01/08 by ann"],
+            History());
+    }
+}
