@@ -157,3 +157,102 @@ public class BookingTests(CmApiFixture api) : ApiTest(api)
             History());
     }
 }
+
+public class BookingAccountTests(CmApiFixture api) : ApiTest(api)
+{
+    [Fact]
+    public async Task J9_add_eco_tax_returns_it_with_its_id_and_a_mapping_is_posted_for_it()
+    {
+        var services = Get<IBookingServiceService>();
+
+        var tax = await services.AddEcoTax(new EcoTax { BookingId = 3, TotalPayable = 4 });
+        Assert.True(await services.AddEcoTaxMapping(new EcoTaxMapping { EcoTaxId = tax.Id, NoOfPerson = 2 }));
+
+        Assert.Equal(1, tax.Id);
+        Assert.Equal(1, (int)Sent("POST", "EcoTaxMapping").Single()["body"]!["ecoTaxId"]);
+    }
+
+    [Fact]
+    public async Task J10_customers_by_booking_type_are_mapped_with_missing_counts_as_zero()
+    {
+        Reply("POST", "Customers/GetCustomersByBookingType", new[]
+        {
+            new { id = 1, firstName = "Ann", noOfPerson = (int?)2, noOfNights = (int?)3 },
+            new { id = 2, firstName = "Bob", noOfPerson = (int?)null, noOfNights = (int?)null },
+        });
+
+        var customers = await Get<ICustomerService>().GetCustomerByBookingType(2, 1, 9, 8);
+
+        Assert.Equal("{\"status\":1,\"type\":2}", Sent("POST", "Customers/GetCustomersByBookingType").Single()["body"]!.ToJsonString());
+        Assert.Equal(["Ann", "Bob"], customers.Select(customer => customer.FirstName));
+        Assert.Equal([2, 0], customers.Select(customer => customer.NoOfPerson));
+        Assert.Equal([3, 0], customers.Select(customer => customer.NoOfNights));
+    }
+
+    [Fact]
+    public async Task J11_companies_get_their_due_from_their_bookings_and_keep_their_own_without_bookings()
+    {
+        Store("Company", new { id = 1, currentDue = 0 });
+        Store("Company", new { id = 2, currentDue = 75 });
+        var tomorrow = DateTime.Now.AddDays(1);
+        Reply("GET", "Bookings/GetBookingByCompany/1", new[]
+        {
+            new Booking { BookingType = 3, TotalPayable = 500, TotalPaid = 200, ToDate = tomorrow },
+            new Booking { BookingType = 3, TotalPayable = 100, TotalPaid = 100, ToDate = tomorrow },
+            new Booking { BookingType = 2, TotalPayable = 100, TotalPaid = 0, ToDate = tomorrow },
+        });
+
+        var companies = await Get<ICompanyService>().GetAll();
+
+        Assert.Equal([300m, 75m], companies.Select(company => company.CurrentDue));
+    }
+
+    [Fact]
+    public async Task J12_invoice_number_comes_with_a_day_first_date()
+    {
+        Reply("GET", "BookingInvoices/GetInvoiceNo/4/1,2", new { invoiceNo = "INV-9", invoiceDate = new DateTime(2027, 3, 5) });
+
+        Assert.Equal(("INV-9", "05-03-2027"), await Get<IBookingInvoiceService>().GetInvoiceNo("1,2", 4));
+    }
+
+    [Fact]
+    public async Task J13_post_returns_the_new_quotation_id_and_confirm_reports_the_answer()
+    {
+        var quotations = Get<IQuotationService>();
+        Reply("GET", "Quotations/ConfirmBooking/1", true);
+
+        Assert.Equal(1, await quotations.Post(new Quotation { CustomerId = 3 }));
+        Assert.True(await quotations.ConfirmBooking(1));
+        Assert.False(await quotations.ConfirmBooking(2));
+    }
+
+    [Fact]
+    public async Task J15_dashboard_gives_default_reserved_and_available_rooms_for_seven_days()
+    {
+        Reply("GET", "RoomTypes/GetRoomsWithBoardTypeAndProperty", new[] { new { id = 3, roomTypeName = "DBL", defaultAvailableRooms = 10 } });
+        Reply("GET", $"Hbs/GetBookingQuantity/{DateTime.Now:yyyy-MM-dd}/3", new[] { new { quantity = 2 }, new { quantity = 1 } });
+        Reply("GET", $"Hbs/GetBookingQuantity/{DateTime.Now.AddDays(6):yyyy-MM-dd}/3", new[] { new { quantity = 4 } });
+
+        var room = (await Get<IHmsDashboardService>().GetAvailableRoomsForDashboard()).Single();
+
+        Assert.Equal("DBL", room.RoomType);
+        Assert.Equal((7, 3, 10), (room.FirstDay, room.FirstDayOccupiedRooms, room.FirstDayAvailableRooms));
+        Assert.Equal((10, 0, 10), (room.SecondDay, room.SecondDayOccupiedRooms, room.SecondDayAvailabledRooms));
+        Assert.Equal((6, 4, 10), (room.SeventhDay, room.SeventhDayOccupiedRooms, room.SeventhDayAvailableedRooms));
+    }
+
+    [Fact]
+    public async Task Recent_bookings_take_the_room_type_after_the_first_x_and_the_guests_names()
+    {
+        Reply("GET", "HmsDashboard/GetRecent5BookingsForDashboard", new[]
+        {
+            new Booking { RoomTxt = "2xDeluxe", TotalPayable = 90, CustomerNavigation = new Customer { FirstName = "Ann", Surname = "Lee" } },
+            new Booking { RoomTxt = "Suite", CustomerNavigation = new Customer { FirstName = "Bob", Surname = "Ray" } },
+        });
+
+        var rows = await Get<IHmsDashboardService>().GetRecent5BookingsForDashboard();
+
+        Assert.Equal(["Deluxe", "Suite"], rows.Select(row => row.RoomType));
+        Assert.Equal(("Ann", "Lee", 90m), (rows[0].Name, rows[0].Surname, rows[0].TotalPayable));
+    }
+}
