@@ -257,8 +257,7 @@ namespace CM.ApiClient
                 var body = await response.Content.ReadAsStringAsync();
                 if (!string.IsNullOrWhiteSpace(body))
                 {
-                    var error = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
-                    Console.WriteLine($"Error: {error?.Message}");
+                    Console.WriteLine($"Error: {await ApiError.ReadMessage(response)}");
                 }
                 return false;
             }
@@ -280,10 +279,8 @@ namespace CM.ApiClient
             }
             else
             {
-                // The error body is parsed without an emptiness check, so an empty or non-JSON
-                // error reply throws, which GetDecimal turns into 0.
-                var error = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
-                Console.WriteLine($"Error: {error?.Message}");
+                // An empty or non-JSON error reply has no message to log, and still gives 0.
+                Console.WriteLine($"Error: {await ApiError.ReadMessage(response)}");
                 return default;
             }
         }
@@ -302,10 +299,8 @@ namespace CM.ApiClient
                 return envelope?.Data;
             }
 
-            // Same as the decimal path: no emptiness check before parsing the error, and any parse
-            // failure reaches the caller's catch.
-            var errorResponse = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
-            Console.WriteLine($"Error: {errorResponse?.Message}");
+            // Same as the decimal path: an empty or non-JSON error reply has no message to log.
+            Console.WriteLine($"Error: {await ApiError.ReadMessage(response)}");
             return null;
         }
 
@@ -327,8 +322,7 @@ namespace CM.ApiClient
             var errorBody = await response.Content.ReadAsStringAsync();
             if (!string.IsNullOrWhiteSpace(errorBody))
             {
-                var error = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
-                Console.WriteLine($"Error: {error?.Message}");
+                Console.WriteLine($"Error: {await ApiError.ReadMessage(response)}");
             }
             return [];
         }
@@ -349,8 +343,7 @@ namespace CM.ApiClient
             var errorBody = await response.Content.ReadAsStringAsync();
             if (!string.IsNullOrWhiteSpace(errorBody))
             {
-                var error = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
-                Console.WriteLine($"Error: {error?.Message}");
+                Console.WriteLine($"Error: {await ApiError.ReadMessage(response)}");
             }
             return string.Empty;
         }

@@ -88,10 +88,7 @@ namespace CM.ApiClient
         {
             if (!response.IsSuccessStatusCode)
             {
-                // Reading the error body assumes the back end answers failures with an ApiResponse
-                // JSON. A body that is not JSON makes this read throw.
-                ApiResponse<object>? error = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
-                Console.WriteLine("Error: " + error?.Message);
+                Console.WriteLine("Error: " + await ApiError.ReadMessage(response));
                 return string.Empty;
             }
             ApiResponse<object>? apiResponse = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
@@ -111,8 +108,7 @@ namespace CM.ApiClient
         {
             if (!response.IsSuccessStatusCode)
             {
-                ApiResponse<object>? error = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
-                Console.WriteLine("Error: " + error?.Message);
+                Console.WriteLine("Error: " + await ApiError.ReadMessage(response));
                 return false;
             }
             ApiResponse<bool>? apiResponse = await response.Content.ReadFromJsonAsync<ApiResponse<bool>>();

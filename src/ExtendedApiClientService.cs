@@ -47,10 +47,8 @@ namespace CM.ApiClient
                 }
                 else
                 {
-                    // Error bodies are read as ApiResponse<object> only to log the message; a
-                    // non-JSON error body makes this read throw.
-                    var apiResponse = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
-                    Console.WriteLine($"Error {response.StatusCode}: {apiResponse?.Message}");
+                    // Error bodies are read only to log the message; one that is not JSON has none.
+                    Console.WriteLine($"Error {response.StatusCode}: {await ApiError.ReadMessage(response)}");
                     return new List<T>();
                 }
             }
@@ -79,8 +77,7 @@ namespace CM.ApiClient
                 }
                 else
                 {
-                    var apiResponse = await response.Content.ReadFromJsonAsync<ApiResponse<object>>();
-                    Console.WriteLine($"Error {response.StatusCode}: {apiResponse?.Message}");
+                    Console.WriteLine($"Error {response.StatusCode}: {await ApiError.ReadMessage(response)}");
                     return default!;
                 }
             }

@@ -24,12 +24,17 @@ public static class CmApiStub
             var body = string.IsNullOrWhiteSpace(text) ? null : JsonNode.Parse(text);
             int status;
             JsonNode data;
-            string message = null;
+            string message = null, raw = null;
             lock (gate)
             {
                 (status, data, message) = Answer();
             }
             context.Response.StatusCode = status;
+            if (raw != null)
+            {
+                await context.Response.WriteAsync(raw);
+                return;
+            }
             await context.Response.WriteAsJsonAsync(new JsonObject { ["data"] = data, ["message"] = message });
 
             (int, JsonNode, string) Answer()
@@ -60,6 +65,7 @@ public static class CmApiStub
 
                 if (replies.TryGetValue(request.Method + " " + route, out var set))
                 {
+                    raw = (string)set["body"];
                     return ((int?)set["status"] ?? 200, set["data"]?.DeepClone(), (string)set["message"]);
                 }
                 var segments = path.Split('/', StringSplitOptions.RemoveEmptyEntries);

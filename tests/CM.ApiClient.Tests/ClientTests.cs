@@ -48,6 +48,7 @@ public class ClientRuleTests(CmApiFixture api) : ApiTest(api)
     {
         Reply("POST", "Fail", null, 400, "bad");
         Reply("GET", "Fail", null, 400, "bad");
+        Reply("GET", "Page", null, 500, body: "<html>Server Error</html>");
         var client = Get<IApiClientService<Country>>();
 
         Assert.False(await client.Post("Fail", new Country()));
@@ -55,6 +56,8 @@ public class ClientRuleTests(CmApiFixture api) : ApiTest(api)
         Assert.Empty(await client.GetAll("Fail"));
         Assert.Equal(0m, await client.GetDecimal("Fail"));
         Assert.Empty(await client.PostDataGetList("Fail", [1]));
+        Assert.False(await client.GetBool("Page"));
+        Assert.Equal("", await client.GetString("Page"));
     }
 
     [Fact]
@@ -74,10 +77,13 @@ public class ClientRuleTests(CmApiFixture api) : ApiTest(api)
     {
         Reply("POST", "Reports/GenerateCountryWiseGuest", new[] { new { countryName = "Malta" } });
         Reply("POST", "Fail", null, 500, "down");
+        Reply("POST", "Page", null, 502, body: "<html>Bad Gateway</html>");
         var client = Get<IExtendedApiClientService<CountryWiseGuest, RoomsSpParameter>>();
 
         Assert.Equal("Malta", (await client.PostData("Reports/GenerateCountryWiseGuest", new RoomsSpParameter())).Single().CountryName);
         Assert.Empty(await client.PostData("Fail", new RoomsSpParameter()));
+        Assert.Empty(await client.PostData("Page", new RoomsSpParameter()));
+        Assert.Null(await Get<IExtendedApiClientService<CountryWiseGuest, RoomsSpParameter>>().Post("Page", new RoomsSpParameter()));
     }
 }
 
@@ -98,9 +104,13 @@ public class AuthenticateTests(CmApiFixture api) : ApiTest(api)
         Reply("POST", "Authenticate/Login", null, 401, "wrong password");
         Reply("GET", "Authenticate/GetUserByEmail/a@b.c", true);
         Reply("GET", "Authenticate/GetUserByEmail/x@b.c", false);
+        Reply("GET", "Authenticate/GetUserByEmail/n@b.c", null, 404, body: "");
+        Reply("POST", "Authenticate/Register", null, 500, body: "<html>Server Error</html>");
         var authenticate = Get<IAuthenticateService>();
 
         Assert.Equal("", await authenticate.Login(new LoginViewModel()));
+        Assert.Equal("", await authenticate.Register(new RegisterViewModel()));
+        Assert.False(await authenticate.GetUserByEmail("n@b.c"));
         Assert.True(await authenticate.GetUserByEmail("a@b.c"));
         Assert.False(await authenticate.GetUserByEmail("x@b.c"));
     }

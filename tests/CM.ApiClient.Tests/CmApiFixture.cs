@@ -88,9 +88,9 @@ public abstract class ApiTest
     }
 
     /// <summary>Sets the stand-in's answer to one method and route.</summary>
-    protected void Reply(string method, string route, object data, int status = 200, string message = null)
+    protected void Reply(string method, string route, object data, int status = 200, string message = null, string body = null)
     {
-        _api.Stub.PostAsJsonAsync("_stub/replies", new { method, route, status, data, message }).Result.EnsureSuccessStatusCode();
+        _api.Stub.PostAsJsonAsync("_stub/replies", new { method, route, status, data, message, body }).Result.EnsureSuccessStatusCode();
     }
 
     /// <summary>Posts a record straight to the stand-in, as if the back end already held it.</summary>
