@@ -1,4 +1,5 @@
 using CM.Domain;
+using System.Net;
 using System.Text.Json;
 
 namespace CM.ApiClient;
@@ -49,8 +50,8 @@ public class CompanyService : ICompanyService
     public async Task<Company> Post(Company model) => await _clientService.PostData("Company", model);
     public async Task<bool> Put(Company model, int? id) => await _clientService.Put("Company/", model, id);
     /// <summary>
-    /// The query values are concatenated without URL encoding, so a file path or email containing
-    /// &amp; or = would break the query.
+    /// The text values are URL encoded, so a file path or email containing &amp;, = or a space
+    /// reaches the server as it is.
     /// </summary>
-    public async Task<bool> SendStatement(string filePath, int companyId, int customerId = 0, int isInvoice = 0, string attachment = "", string emailCc = "") => await _clientService.GetBool("Company/SendStatement?filePath=" + filePath + "&companyId=" + companyId.ToString() + "&customerId=" + customerId.ToString() + "&isInvoice=" + isInvoice.ToString() + "&attachment=" + attachment + "&emailCc=" + emailCc);
+    public async Task<bool> SendStatement(string filePath, int companyId, int customerId = 0, int isInvoice = 0, string attachment = "", string emailCc = "") => await _clientService.GetBool("Company/SendStatement?filePath=" + WebUtility.UrlEncode(filePath) + "&companyId=" + companyId.ToString() + "&customerId=" + customerId.ToString() + "&isInvoice=" + isInvoice.ToString() + "&attachment=" + WebUtility.UrlEncode(attachment) + "&emailCc=" + WebUtility.UrlEncode(emailCc));
 }

@@ -58,9 +58,8 @@ namespace CM.ApiClient
 
         public async Task<IEnumerable<CustomerDropdown>> AutoCompleteCustomersDropDown(string prefix)
         {
-            // The prefix is appended unencoded, so slashes or reserved characters in it change the
-            // route.
-            return await _clientService1.GetAll("Customers/AutoCompleteCustomersDropDown/" + prefix);
+            // The prefix is escaped, so slashes or reserved characters in it stay in its segment.
+            return await _clientService1.GetAll("Customers/AutoCompleteCustomersDropDown/" + Uri.EscapeDataString(prefix ?? ""));
         }
 
         public async Task<Customer> Post(Customer model)

@@ -147,9 +147,8 @@ namespace CM.ApiClient
 
         public async Task<bool> HandoverLostItem(int id, string note)
         {
-            // The note goes into the URL path without escaping, so a "/" or "?" in it changes the
-            // route.
-            return await _clientService1.Post($"Housekeeping/HandoverLostItem/{id}/{note}", new Housekeeping());
+            // The note is escaped, so a "/" or "?" in it stays part of its one path segment.
+            return await _clientService1.Post($"Housekeeping/HandoverLostItem/{id}/{Uri.EscapeDataString(note ?? "")}", new Housekeeping());
         }
         public async Task<IEnumerable<HousekeepingRoomMappingForGrid>> GetHousekeepingRoomMappings(int roomId)
         {

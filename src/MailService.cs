@@ -32,12 +32,11 @@ namespace CM.ApiClient
         }
 
         /// <summary>
-        /// The email is appended to the path without encoding, so characters like "/" or "+" change
-        /// the route. The server's text reply is returned as is.
+        /// The email is escaped into one path segment. The server's text reply is returned as is.
         /// </summary>
         public async Task<string> UnSubscribeToNewsletter(string email)
         {
-            return await _clientService2.Get("Hbs/UnSubscribeToNewsletter/" + email);
+            return await _clientService2.Get("Hbs/UnSubscribeToNewsletter/" + Uri.EscapeDataString(email ?? ""));
         }
 
         /// <summary>

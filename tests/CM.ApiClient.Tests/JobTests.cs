@@ -121,9 +121,11 @@ public class JobTests(CmApiFixture api) : ApiTest(api)
 
         Assert.True(await housekeeping.PostHousekeepingAttendance([new Housekeeping(), new Housekeeping()]));
         Assert.True(await housekeeping.MarkRoomCleanAndUnassign(15, 4, 2));
+        Assert.True(await housekeeping.HandoverLostItem(5, "Keys/wallet? 100%"));
 
         Assert.Equal(2, Body("POST", "Housekeeping/PostHousekeepingAttendance").AsArray().Count);
         Assert.Single(Sent("POST", "Housekeeping/MarkRoomCleanAndUnassign/15/4/2"));
+        Assert.Single(Sent("POST", "Housekeeping/HandoverLostItem/5/Keys%2Fwallet? 100%"));
     }
 
     [Fact]
