@@ -14,9 +14,9 @@ namespace CM.ApiClient
         Task<string> UnSubscribeToNewsletter(string email);
 
         /// <summary>
-        /// Despite its name, this returns void, so callers cannot await it or observe a failure.
+        /// Gives false when the back end did not take the mail.
         /// </summary>
-        void SendEmailAsync(string recipentEmail, string messageHtmlTxt, string subject, string attachment = "");
+        Task<bool> SendEmailAsync(string recipentEmail, string messageHtmlTxt, string subject, string attachment = "");
 
         /// <summary>
         /// The template type is an int code.

@@ -40,13 +40,12 @@ namespace CM.ApiClient
         }
 
         /// <summary>
-        /// This is async void, so callers cannot await it, the Post result is discarded, and an
-        /// exception cannot be caught by the caller. The default empty attachment is still sent as
-        /// a field.
+        /// Callers await the Post result, false when the mail was not sent. The default empty
+        /// attachment is still sent as a field.
         /// </summary>
-        public async void SendEmailAsync(string recipentEmail, string messageHtmlTxt, string subject, string attachment = "")
+        public async Task<bool> SendEmailAsync(string recipentEmail, string messageHtmlTxt, string subject, string attachment = "")
         {
-            await _clientService3.Post("Hbs/SendMail",
+            return await _clientService3.Post("Hbs/SendMail",
                 new EmailModel()
                 {
                     Attachment = attachment,

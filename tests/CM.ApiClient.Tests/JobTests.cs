@@ -159,14 +159,13 @@ public class JobTests(CmApiFixture api) : ApiTest(api)
     [Fact]
     public async Task J19_send_email_posts_the_mail()
     {
-        Get<IMailService>().SendEmailAsync("a@b.c", "<p>Hi</p>", "Welcome", "file.pdf");
+        var mails = Get<IMailService>();
 
-        for (var wait = 0; wait < 100 && Sent("POST", "Hbs/SendMail").Count == 0; wait++)
-        {
-            await Task.Delay(50);
-        }
+        Assert.True(await mails.SendEmailAsync("a@b.c", "<p>Hi</p>", "Welcome", "file.pdf"));
         var mail = Body("POST", "Hbs/SendMail");
         Assert.Equal(("a@b.c", "Welcome", "<p>Hi</p>", "file.pdf"), ((string)mail["recipentEmail"], (string)mail["subject"], (string)mail["messageHtmlTxt"], (string)mail["attachment"]));
+        Reply("POST", "Hbs/SendMail", null, 500, "mail server down");
+        Assert.False(await mails.SendEmailAsync("a@b.c", "<p>Hi</p>", "Welcome"));
     }
 
     [Fact]
