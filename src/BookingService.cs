@@ -84,11 +84,11 @@ public class BookingService : IBookingService
     public async Task<Booking> GetBookingForEdit(int? id) => await _clientService.Get("Bookings/GetBookingForEdit/", id);
     public async Task<AllBookingDetails> GetBookingByType(BookingFilterModel model) => await _clientService11.Post("Bookings/GetBookingByType/", model);
     /// <summary>
-    /// Keeps only bookings of type 3 with money still owed whose end date is today or later.
-    /// ToDate.Value throws if any such booking has no end date. TimeSpan.Days truncates toward
-    /// zero, so an end date earlier today still counts.
+    /// Keeps only bookings of type 3 with money still owed whose end date is today or later; one
+    /// with no end date is left out. TimeSpan.Days truncates toward zero, so an end date earlier
+    /// today still counts.
     /// </summary>
-    public async Task<IEnumerable<Booking>> GetBookingForInvoiceByCompany(int companyId) => (await _clientService.GetAll("Bookings/GetBookingByCompany/" + companyId.ToString())).Where(x => x.BookingType == 3 && x.TotalPayable - x.TotalPaid > 0 && (DateTime.Now - x.ToDate.Value).Days <= 0);
+    public async Task<IEnumerable<Booking>> GetBookingForInvoiceByCompany(int companyId) => (await _clientService.GetAll("Bookings/GetBookingByCompany/" + companyId.ToString())).Where(x => x.BookingType == 3 && x.TotalPayable - x.TotalPaid > 0 && (DateTime.Now - x.ToDate)?.Days <= 0);
     public async Task<CompanyBookingDetails> GetBookingByCompany(BookingFilterModel model) => await _clientService14.Post("Bookings/GetBookingByCompany/", model);
     /// <summary>
     /// bookingRefs is sent as a single path segment; its format is passed through as given.

@@ -40,7 +40,7 @@ public class CompanyService : ICompanyService
                 // Same rule as the invoice filter in BookingService: type 3, unpaid, and ending
                 // today or later. For example, payable 500 with 200 paid, plus payable 100 with
                 // 100 paid, gives 300.
-                item.CurrentDue = bookings.Where(x => x.BookingType.HasValue && x.BookingType == 3 && x.TotalPayable - x.TotalPaid > 0 && (DateTime.Now - x.ToDate.Value).Days <= 0).Sum(x => x.TotalPayable - x.TotalPaid);
+                item.CurrentDue = bookings.Where(x => x.BookingType.HasValue && x.BookingType == 3 && x.TotalPayable - x.TotalPaid > 0 && (DateTime.Now - x.ToDate)?.Days <= 0).Sum(x => x.TotalPayable - x.TotalPaid);
             }
         }
 

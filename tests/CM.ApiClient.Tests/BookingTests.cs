@@ -33,6 +33,7 @@ public class BookingTests(CmApiFixture api) : ApiTest(api)
             new Booking { Id = 2, BookingType = 2, TotalPayable = 100, TotalPaid = 40, ToDate = tomorrow },
             new Booking { Id = 3, BookingType = 3, TotalPayable = 100, TotalPaid = 100, ToDate = tomorrow },
             new Booking { Id = 4, BookingType = 3, TotalPayable = 100, TotalPaid = 40, ToDate = DateTime.Now.AddDays(-2) },
+            new Booking { Id = 5, BookingType = 3, TotalPayable = 100, TotalPaid = 40 },
         });
 
         Assert.Equal(1, (await Get<IBookingService>().GetBookingForInvoiceByCompany(7)).Single().Id);
@@ -200,6 +201,7 @@ public class BookingAccountTests(CmApiFixture api) : ApiTest(api)
             new Booking { BookingType = 3, TotalPayable = 500, TotalPaid = 200, ToDate = tomorrow },
             new Booking { BookingType = 3, TotalPayable = 100, TotalPaid = 100, ToDate = tomorrow },
             new Booking { BookingType = 2, TotalPayable = 100, TotalPaid = 0, ToDate = tomorrow },
+            new Booking { BookingType = 3, TotalPayable = 100, TotalPaid = 0 },
         });
 
         var companies = await Get<ICompanyService>().GetAll();
