@@ -475,9 +475,9 @@ public class BookingViewModelService : IBookingViewModelService
         var bookEcoTax = await _bookingService.GetBookingForEdit(bookingId);
         
         bookEcoTax.IsRoomBeingUpdated = true;
-        // VAT is computed from the total before the eco tax is added, so the eco tax carries no
-        // VAT here.
-        bookEcoTax.VAT = bookEcoTax.TotalPayable - (bookEcoTax.TotalPayable/(1+(currentVatPercent/100)));
+        // The stored VAT, with the meals' VAT at their own percent, is kept; only a booking with
+        // none gets it from the total before the eco tax is added. The eco tax carries no VAT.
+        bookEcoTax.VAT ??= bookEcoTax.TotalPayable - (bookEcoTax.TotalPayable/(1+(currentVatPercent/100)));
         bookEcoTax.TotalPayable = bookEcoTax.TotalPayable + totalAmount.GetValueOrDefault();
         
         await _bookingService.Put(bookEcoTax, bookingId);

@@ -67,7 +67,7 @@ public class BookingTests(CmApiFixture api) : ApiTest(api)
             new BookingPriceModel { Amount = 100, StayPrices = [new StayPrice(), new StayPrice()] });
         for (var id = 1; id <= bookings; id++)
         {
-            Reply("GET", $"Bookings/GetBookingForEdit/{id}", new Booking { Id = id, TotalPayable = 120 });
+            Reply("GET", $"Bookings/GetBookingForEdit/{id}", new Booking { Id = id, TotalPayable = 120, VAT = 25 });
         }
     }
 
@@ -100,7 +100,8 @@ public class BookingTests(CmApiFixture api) : ApiTest(api)
         Assert.Equal("2027-01-07T00:00:00", (string)breakfast[2]["body"]!["billDate"]);
         Assert.Equal([3m, 3m], Sent("POST", "EcoTax").Select(tax => Number(tax, "totalPayable")));
         Assert.Equal([1m, 2m], Sent("POST", "EcoTaxMapping").Select(mapping => Number(mapping, "ecoTaxId")));
-        Assert.Equal(123, Number(Sent("PUT", "Bookings/1").Last(), "totalPayable"));
+        var withEcoTax = Sent("PUT", "Bookings/1").Last();
+        Assert.Equal((123m, 25m), (Number(withEcoTax, "totalPayable"), Number(withEcoTax, "vat")));
         Assert.Equal(
             ["Booking created by ann for 120", "3 Breakfast added by ann", "Total payable changed From 120 To 210 by ann", "EcoTax of 3 recorded by ann"],
             History().Take(4));
