@@ -218,7 +218,8 @@ public class BookingViewModelService : IBookingViewModelService
     /// <summary>
     /// Board 3 adds service 17, board 5 adds 17 and 97, and board 4 adds 17, 97 and 103. Existing
     /// rows of each service are deleted first, so re-running does not duplicate them. Any other
-    /// board removes all three. Guests and Kids must be non-null.
+    /// board removes all three, and boards 3 and 5 remove the meals they do not have. Guests and
+    /// Kids must be non-null.
     /// </summary>
     private async Task CreateBoardServices(string userName, int? userId, int? tenantId, int? propertyId, decimal currentVatPercent, Booking booking)
     {
@@ -264,6 +265,14 @@ public class BookingViewModelService : IBookingViewModelService
         {
             await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 17);
             await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 97);
+            await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 103);
+        }
+        if (booking.Id > 0 && booking.Board == 3)
+        {
+            await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 97);
+        }
+        if (booking.Id > 0 && (booking.Board == 3 || booking.Board == 5))
+        {
             await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 103);
         }
         // Discount is subtracted before VAT so that VAT is taken from the discounted room price.
@@ -313,6 +322,9 @@ public class BookingViewModelService : IBookingViewModelService
         // re-adds the meal rows.
         if (booking.BoardBeforeEdit != booking.Board)
         {
+            // The stored total has the discount taken off and the old meals added. Both are undone
+            // first, as the rebuild takes the discount off again and adds the new meals.
+            booking.TotalPayable += booking.Discount - (await _bookingService_Service.GetAll()).Where(x => x.BookingId == booking.Id && x.ServiceId is 17 or 97 or 103).Sum(x => x.TotalAmount);
             await CreateBoardServices(userName, userId, booking.TenantId, booking.Property, currentVatPercent, booking);
         }
         var bookingRoom = await _bookingService.GetBookingRoomMapping(booking.Id);

@@ -132,9 +132,13 @@ public class BookingTests(CmApiFixture api) : ApiTest(api)
     }
 
     [Fact]
-    public async Task Edit_booking_adds_a_customer_for_a_new_email_and_logs_room_and_date_changes()
+    public async Task Edit_booking_adds_a_customer_for_a_new_email_reprices_a_new_board_and_logs_room_and_date_changes()
     {
         Store("Bookings", new { id = 7 });
+        Store("Services", new { id = 17, rate = 10, vatPercent = 10 });
+        Store("BookingService", new { bookingId = 7, serviceId = 17, totalAmount = 30 });
+        Store("BookingService", new { bookingId = 7, serviceId = 97, totalAmount = 40 });
+        Store("BookingService", new { bookingId = 8, serviceId = 17, totalAmount = 50 });
         Store("Rooms", new { id = 15, name = "101" });
         Store("Rooms", new { id = 16, name = "102" });
         Reply("GET", "BookingRoomMappings/GetBookingRoomMappingByBookingId/7", new[] { new { id = 3, bookingId = 7, roomId = 15 } });
@@ -145,6 +149,7 @@ public class BookingTests(CmApiFixture api) : ApiTest(api)
             NewBooking = new Booking
             {
                 Id = 7, RoomId = 16, BookingType = 2, FromDate = new DateTime(2027, 1, 5), ToDate = new DateTime(2027, 1, 8),
+                Board = 3, BoardBeforeEdit = 5, Guests = 1, Kids = 0, TotalPayable = 160, Discount = 10,
                 FromDateBeforeEdit = "2027-01-04", ToDateBeforeEdit = "2027-01-08"
             }
         };
@@ -153,9 +158,11 @@ public class BookingTests(CmApiFixture api) : ApiTest(api)
 
         Assert.Equal(0, Number(Sent("POST", "Customers").Single(), "id"));
         Assert.Equal(1, Number(Sent("PUT", "Bookings/7").Single(), "customer"));
+        Assert.Equal(120, Number(Sent("PUT", "Bookings/7").Single(), "totalPayable"));
+        Assert.Single(Sent("DELETE", "BookingService/DeleteBookingServiceByBookingId/7/97"));
         Assert.Equal(15, Number(Sent("POST", "Rooms/UpdateRoomStatus").Single(), "roomId"));
         Assert.Equal(
-            ["Room changed by ann from 101 to 102", "Guest Checked In by ann", "Booking dates changed From 2027/01/04-2027/01/08 To 2027/01/05-2027/01/08 by ann"],
+            ["1 Breakfast added by ann", "Room changed by ann from 101 to 102", "Guest Checked In by ann", "Booking dates changed From 2027/01/04-2027/01/08 To 2027/01/05-2027/01/08 by ann"],
             History());
     }
 }
