@@ -97,7 +97,7 @@ namespace CM.ApiClient
                         Quantity = service.Quantity,
                         TotalAmount = service.TotalAmount,
                         BillDate = service.BillDate,
-                        PaymentMethod = service.PaymentMethodId == 0 ? "BILL" : (service.PaymentMethodId.GetValueOrDefault() == 1 ? "CASH" : "CARD"),
+                        PaymentMethod = service.PaymentMethodId.GetValueOrDefault() == 0 ? "BILL" : (service.PaymentMethodId.GetValueOrDefault() == 1 ? "CASH" : "CARD"),
                         VAT = service.VAT,
                         VATPercent = service.VATPercent
                     });
