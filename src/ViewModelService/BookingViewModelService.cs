@@ -334,8 +334,7 @@ public class BookingViewModelService : IBookingViewModelService
             booking.RoomTxt = booking.RoomTxt + roomMap.Quantity + " x " + roomMap.ShortName + " ";
         }
         // On a room change during a check-in (type 2), the old room's status is set to 2. If
-        // oldRoomId is 0, oldRoom may come back null, and oldRoom.Name is read without a null
-        // check.
+        // oldRoomId is 0, oldRoom may come back null, and the history names no old room.
         if (booking.RoomId != oldRoomId)
         {
             var oldRoom = await _roomService.Get(oldRoomId);
@@ -344,7 +343,7 @@ public class BookingViewModelService : IBookingViewModelService
             {
                 await _roomService.UpdateRoomStatus(new ReportModel { RoomId = oldRoomId, RoomStatusId = 2 });
             }
-            await AddBookingHistory(booking.Id, $"Room changed by {userName} from {oldRoom.Name} to {newRoom?.Name}",
+            await AddBookingHistory(booking.Id, $"Room changed by {userName} from {oldRoom?.Name} to {newRoom?.Name}",
                 booking.Property.GetValueOrDefault(), booking.TenantId.GetValueOrDefault());
         }
         booking.IsRead = false;

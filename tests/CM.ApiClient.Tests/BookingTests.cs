@@ -164,6 +164,10 @@ public class BookingTests(CmApiFixture api) : ApiTest(api)
         Assert.Equal(
             ["1 Breakfast added by ann", "Room changed by ann from 101 to 102", "Guest Checked In by ann", "Booking dates changed From 2027/01/04-2027/01/08 To 2027/01/05-2027/01/08 by ann"],
             History());
+
+        var unmapped = new BookingViewModel { NewCustomer = new Customer(), NewBooking = new Booking { Id = 9, RoomId = 16 } };
+        await Get<IBookingViewModelService>().EditBooking(unmapped, "ann", 5, "11:00", 20);
+        Assert.Equal("Room changed by ann from  to 102", History().Last());
     }
 }
 
