@@ -24,7 +24,7 @@ namespace CM.ApiClient
             using HttpClient client = new HttpClient();
             AddHeaderValues(client);
             // This delete goes out as a GET, so the route must stay a GET on the back end.
-            return await PrepareBooleanResponse(await client.GetAsync("Authenticate/DeleteUser/" + username));
+            return await PrepareBooleanResponse(await client.GetAsync("Authenticate/DeleteUser/" + Uri.EscapeDataString(username ?? "")));
         }
 
         public async Task<bool> ForgotPassword(ForgotPasswordViewModel model)
@@ -38,16 +38,14 @@ namespace CM.ApiClient
         {
             using HttpClient client = new HttpClient();
             AddHeaderValues(client);
-            // The email goes into the path without escaping, and a '+' or '/' in it would change
-            // the route.
-            return await PrepareStringResponse(await client.GetAsync("Authenticate/GetRole/" + email));
+            return await PrepareStringResponse(await client.GetAsync("Authenticate/GetRole/" + Uri.EscapeDataString(email ?? "")));
         }
 
         public async Task<bool> GetUserByEmail(string email)
         {
             using HttpClient client = new HttpClient();
             AddHeaderValues(client);
-            return await PrepareBooleanResponse(await client.GetAsync("Authenticate/GetUserByEmail/" + email));
+            return await PrepareBooleanResponse(await client.GetAsync("Authenticate/GetUserByEmail/" + Uri.EscapeDataString(email ?? "")));
         }
 
         public async Task<string> Login(LoginViewModel model)
@@ -75,9 +73,9 @@ namespace CM.ApiClient
         {
             using HttpClient client = new HttpClient();
             AddHeaderValues(client);
-            // The user name and role go straight into the path without escaping, so a slash or '?'
-            // in either one changes the route.
-            return await PrepareBooleanResponse(await client.GetAsync("Authenticate/UpdateRole/" + username + "/" + role));
+            // The user name and role are escaped, so a slash or '?' in either one stays in its
+            // segment.
+            return await PrepareBooleanResponse(await client.GetAsync("Authenticate/UpdateRole/" + Uri.EscapeDataString(username ?? "") + "/" + Uri.EscapeDataString(role ?? "")));
         }
 
         /// <summary>

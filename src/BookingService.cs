@@ -48,7 +48,7 @@ public class BookingService : IBookingService
     /// Looks a booking up by reference and last name; no match throws InvalidDataException instead
     /// of returning null.
     /// </summary>
-    public async Task<Booking> GetBookingByRefNo(string refNo, string lastName) => (await _clientService.GetAll("Hbs/GetByRefAndLastName/" + refNo + "/" + lastName)).FirstOrDefault() ?? throw new InvalidDataException();
+    public async Task<Booking> GetBookingByRefNo(string refNo, string lastName) => (await _clientService.GetAll("Hbs/GetByRefAndLastName/" + refNo + "/" + Uri.EscapeDataString(lastName ?? ""))).FirstOrDefault() ?? throw new InvalidDataException();
     public async Task<bool> Delete(int? id) => await _clientService.Delete("Bookings/", id);
     /// <summary>
     /// Reads through GetEnumerable and takes the first item, so an empty response throws

@@ -183,9 +183,8 @@ namespace CM.ApiClient
         }
         public async Task<RoomTypeForHbs> GetRoomTypeByName(string name)
         {
-            // The name is appended unencoded; spaces and reserved characters reach the route as
-            // given.
-            return await _clientService1.Get("Hbs/GetRoomTypesForHbsByName/" + name);
+            // The name is escaped, so spaces and reserved characters stay in its segment.
+            return await _clientService1.Get("Hbs/GetRoomTypesForHbsByName/" + Uri.EscapeDataString(name ?? ""));
         }
     }
 }
