@@ -83,7 +83,7 @@ public class ClientRuleTests(CmApiFixture api) : ApiTest(api)
         Assert.Equal("Malta", (await client.PostData("Reports/GenerateCountryWiseGuest", new RoomsSpParameter())).Single().CountryName);
         Assert.Empty(await client.PostData("Fail", new RoomsSpParameter()));
         Assert.Empty(await client.PostData("Page", new RoomsSpParameter()));
-        Assert.Null(await Get<IExtendedApiClientService<CountryWiseGuest, RoomsSpParameter>>().Post("Page", new RoomsSpParameter()));
+        Assert.Null(await client.Post("Page", new RoomsSpParameter()));
     }
 }
 
