@@ -10,14 +10,14 @@ namespace CM.ApiClient
     {
         private IApiClientService<CreditNoteModal> _creditClientService;
         private IApiClientService<BookingInvoice> _clientService;
-        private IApiClientService<BookingInvoiceForDetailGrid> _clientService2;
-        private IExtendedApiClientService<BookingInvoiceForDetailGrid, BookingFilterModel> _clientService3;
-        public BookingInvoiceService(IApiClientService<CreditNoteModal> creditClientService, IApiClientService<BookingInvoice> clientService, IApiClientService<BookingInvoiceForDetailGrid> clientService2, IExtendedApiClientService<BookingInvoiceForDetailGrid, BookingFilterModel> clientService3)
+        private IApiClientService<BookingInvoiceForDetailGrid> _invoiceForDetailGridService;
+        private IExtendedApiClientService<BookingInvoiceForDetailGrid, BookingFilterModel> _filteredInvoiceService;
+        public BookingInvoiceService(IApiClientService<CreditNoteModal> creditClientService, IApiClientService<BookingInvoice> clientService, IApiClientService<BookingInvoiceForDetailGrid> invoiceForDetailGridService, IExtendedApiClientService<BookingInvoiceForDetailGrid, BookingFilterModel> filteredInvoiceService)
         {
             _creditClientService = creditClientService;
             _clientService = clientService;
-            _clientService2 = clientService2;
-            _clientService3 = clientService3;
+            _invoiceForDetailGridService = invoiceForDetailGridService;
+            _filteredInvoiceService = filteredInvoiceService;
         }
         public async Task<bool> Delete(int? id)
         {
@@ -50,12 +50,12 @@ namespace CM.ApiClient
         {
             // The filter is sent in a POST body, not the query string. The result comes back as a
             // list of grid rows.
-            return await _clientService3.PostData("BookingInvoices/GetFilteredInvoices", model);
+            return await _filteredInvoiceService.PostData("BookingInvoices/GetFilteredInvoices", model);
         }
 
         public async Task<BookingInvoiceForDetailGrid> GetInvoiceDetails(int? invoiceId)
         {
-            return await _clientService2.Get("BookingInvoices/GetInvoiceDetails/", invoiceId);
+            return await _invoiceForDetailGridService.Get("BookingInvoices/GetInvoiceDetails/", invoiceId);
         }
 
         public async Task<BookingInvoice> Post(BookingInvoice model)

@@ -15,14 +15,14 @@ public class BookingService : IBookingService
     private IApiClientService<BookingPaymentHistory> _paymentHistoryService;
     private IApiClientService<BookingHistory> _clientHistoryService;
     private IApiClientService<BookingRoomMapping> _bookingRoomMappingService;
-    private IApiClientService<BookingsForDisplay> _clientService1;
-    private IApiClientService<BookingForGrid> _clientService2;
-    private IExtendedApiClientService<AllBookingDetails, BookingFilterModel> _clientService11;
-    private IApiClientService<BookingWithSameRef> _clientService12;
-    private readonly IApiClientService<BookingTotalPayableModel> _clientService13;
-    private readonly IExtendedApiClientService<CompanyBookingDetails, BookingFilterModel> _clientService14;
+    private IApiClientService<BookingsForDisplay> _bookingsForDisplayService;
+    private IApiClientService<BookingForGrid> _bookingForGridService;
+    private IExtendedApiClientService<AllBookingDetails, BookingFilterModel> _allBookingDetailsService;
+    private IApiClientService<BookingWithSameRef> _bookingWithSameRefService;
+    private readonly IApiClientService<BookingTotalPayableModel> _totalPayableService;
+    private readonly IExtendedApiClientService<CompanyBookingDetails, BookingFilterModel> _companyBookingDetailsService;
 
-    public BookingService(IApiClientService<Booking> clientService, IApiClientService<VwBookingRoomMapping> vwBookingRoomMappingService, IApiClientService<string> earningService, IApiClientService<BookingPaymentHistory> paymentHistoryService, IApiClientService<BookingHistory> clientHistoryService, IApiClientService<BookingRoomMapping> bookingRoomMappingService, IApiClientService<BookingsForDisplay> clientService1, IApiClientService<BookingForGrid> clientService2, IExtendedApiClientService<AllBookingDetails, BookingFilterModel> clientService11, IApiClientService<BookingWithSameRef> clientService12, IApiClientService<BookingTotalPayableModel> clientService13, IExtendedApiClientService<CompanyBookingDetails, BookingFilterModel> clientService14)
+    public BookingService(IApiClientService<Booking> clientService, IApiClientService<VwBookingRoomMapping> vwBookingRoomMappingService, IApiClientService<string> earningService, IApiClientService<BookingPaymentHistory> paymentHistoryService, IApiClientService<BookingHistory> clientHistoryService, IApiClientService<BookingRoomMapping> bookingRoomMappingService, IApiClientService<BookingsForDisplay> bookingsForDisplayService, IApiClientService<BookingForGrid> bookingForGridService, IExtendedApiClientService<AllBookingDetails, BookingFilterModel> allBookingDetailsService, IApiClientService<BookingWithSameRef> bookingWithSameRefService, IApiClientService<BookingTotalPayableModel> totalPayableService, IExtendedApiClientService<CompanyBookingDetails, BookingFilterModel> companyBookingDetailsService)
     {
         _clientService = clientService;
         _vwBookingRoomMappingService = vwBookingRoomMappingService;
@@ -30,12 +30,12 @@ public class BookingService : IBookingService
         _paymentHistoryService = paymentHistoryService;
         _clientHistoryService = clientHistoryService;
         _bookingRoomMappingService = bookingRoomMappingService;
-        _clientService1 = clientService1;
-        _clientService2 = clientService2;
-        _clientService11 = clientService11;
-        _clientService12 = clientService12;
-        _clientService13 = clientService13;
-        _clientService14 = clientService14;
+        _bookingsForDisplayService = bookingsForDisplayService;
+        _bookingForGridService = bookingForGridService;
+        _allBookingDetailsService = allBookingDetailsService;
+        _bookingWithSameRefService = bookingWithSameRefService;
+        _totalPayableService = totalPayableService;
+        _companyBookingDetailsService = companyBookingDetailsService;
     }
 
     /// <summary>
@@ -61,8 +61,8 @@ public class BookingService : IBookingService
     /// Dates go into the query as day-month-year, e.g. 5 March 2024 becomes "05-03-2024"; the
     /// server must parse that same order.
     /// </summary>
-    public async Task<IEnumerable<BookingForGrid>> GetAllBookingForGrid(DateTime fromDate, DateTime toDate) => await _clientService2.GetAll("Bookings/GetBookingsForGrid?fromDate=" + fromDate.ToString("dd-MM-yyyy") + "&toDate=" + toDate.ToString("dd-MM-yyyy"));
-    public async Task<BookingsForDisplay> GetAll(BookingsForDisplay parameters) => await _clientService1.PostData("Bookings/GetBookingsByPage", parameters);
+    public async Task<IEnumerable<BookingForGrid>> GetAllBookingForGrid(DateTime fromDate, DateTime toDate) => await _bookingForGridService.GetAll("Bookings/GetBookingsForGrid?fromDate=" + fromDate.ToString("dd-MM-yyyy") + "&toDate=" + toDate.ToString("dd-MM-yyyy"));
+    public async Task<BookingsForDisplay> GetAll(BookingsForDisplay parameters) => await _bookingsForDisplayService.PostData("Bookings/GetBookingsByPage", parameters);
     public async Task<Booking> Post(Booking model) => await _clientService.PostData("Bookings", model);
     public async Task<bool> Put(Booking model, int? id) => await _clientService.Put("Bookings/", model, id);
     /// <summary>
@@ -78,18 +78,18 @@ public class BookingService : IBookingService
     /// <summary>
     /// Both the reference and the booking id become path segments, in that order.
     /// </summary>
-    public async Task<IEnumerable<BookingWithSameRef>> GetAllBySameBookingRefNo(string bookingRefNo, int bookingId) => await _clientService12.GetAll("Bookings/GetAllBySameBookingRefNo/" + bookingRefNo + "/" + bookingId.ToString());
+    public async Task<IEnumerable<BookingWithSameRef>> GetAllBySameBookingRefNo(string bookingRefNo, int bookingId) => await _bookingWithSameRefService.GetAll("Bookings/GetAllBySameBookingRefNo/" + bookingRefNo + "/" + bookingId.ToString());
     public async Task<List<Booking>> GetByBookingInvoiceId(int invoiceId) => (await _clientService.GetAll("Bookings/GetByBookingInvoiceId/" + invoiceId.ToString())).ToList();
     public async Task<List<Booking>> GetByBookingQuotationId(int quotationId) => (await _clientService.GetAll("Bookings/GetByBookingQuotationId/" + quotationId.ToString())).ToList();
     public async Task<Booking> GetBookingForEdit(int? id) => await _clientService.Get("Bookings/GetBookingForEdit/", id);
-    public async Task<AllBookingDetails> GetBookingByType(BookingFilterModel model) => await _clientService11.Post("Bookings/GetBookingByType/", model);
+    public async Task<AllBookingDetails> GetBookingByType(BookingFilterModel model) => await _allBookingDetailsService.Post("Bookings/GetBookingByType/", model);
     /// <summary>
     /// Keeps only bookings of type 3 with money still owed whose end date is today or later; one
     /// with no end date is left out. TimeSpan.Days truncates toward zero, so an end date earlier
     /// today still counts.
     /// </summary>
     public async Task<IEnumerable<Booking>> GetBookingForInvoiceByCompany(int companyId) => (await _clientService.GetAll("Bookings/GetBookingByCompany/" + companyId.ToString())).Where(x => x.BookingType == 3 && x.TotalPayable - x.TotalPaid > 0 && (DateTime.Now - x.ToDate)?.Days <= 0);
-    public async Task<CompanyBookingDetails> GetBookingByCompany(BookingFilterModel model) => await _clientService14.Post("Bookings/GetBookingByCompany/", model);
+    public async Task<CompanyBookingDetails> GetBookingByCompany(BookingFilterModel model) => await _companyBookingDetailsService.Post("Bookings/GetBookingByCompany/", model);
     /// <summary>
     /// bookingRefs is sent as a single path segment; its format is passed through as given.
     /// </summary>
@@ -101,6 +101,6 @@ public class BookingService : IBookingService
     /// </summary>
     public async Task<bool> AutoAssignBookingsForToday(DateTime? selectedDate) => await _clientService.GetBool("Bookings/AutoAssignBookingsForToday/" + selectedDate?.ToString("yyyy-MM-dd"));
     public async Task<string> AutoAssignBooking(int bookingId) => await _clientService.GetString("Bookings/AutoAssignBooking/" + bookingId.ToString());
-    public async Task<bool> UpdateTotalPayable(BookingTotalPayableModel model) => await _clientService13.Post("Bookings/UpdateTotalPayable", model);
+    public async Task<bool> UpdateTotalPayable(BookingTotalPayableModel model) => await _totalPayableService.Post("Bookings/UpdateTotalPayable", model);
     public async Task<bool> LockBooking(int bookingId) => await _clientService.GetBool("Bookings/LockBooking/" + bookingId.ToString());
 }

@@ -12,14 +12,14 @@ public class BookingServiceService : IBookingServiceService
     private IApiClientService<CM.Domain.BookingService> _clientService;
     private IApiClientService<EcoTaxMapping> _ecoTaxService;
     private IApiClientService<EcoTax> _taxService;
-    private IApiClientService<BookingServiceMapping> _clientService1;
+    private IApiClientService<BookingServiceMapping> _bookingServiceMappingService;
 
-    public BookingServiceService(IApiClientService<CM.Domain.BookingService> clientService, IApiClientService<EcoTaxMapping> ecoTaxService, IApiClientService<EcoTax> taxService, IApiClientService<BookingServiceMapping> clientService1)
+    public BookingServiceService(IApiClientService<CM.Domain.BookingService> clientService, IApiClientService<EcoTaxMapping> ecoTaxService, IApiClientService<EcoTax> taxService, IApiClientService<BookingServiceMapping> bookingServiceMappingService)
     {
         _clientService = clientService;
         _ecoTaxService = ecoTaxService;
         _taxService = taxService;
-        _clientService1 = clientService1;
+        _bookingServiceMappingService = bookingServiceMappingService;
     }
 
     public async Task<bool> Delete(int? id) => await _clientService.Delete("BookingService/", id);
@@ -29,8 +29,8 @@ public class BookingServiceService : IBookingServiceService
     /// The route carries forReport, then the booking id, then the service id. A null id produces an
     /// empty segment, giving a double slash.
     /// </summary>
-    public async Task<List<BookingServiceMapping>> GetBookingServiceByBookingId(int? id, bool forReport = false, int bookingServiceId = 0) => (await _clientService1.GetEnumerable("BookingService/GetBookingServiceMappingByBookingId/" + forReport.ToString() + "/" + id.ToString() + "/", bookingServiceId)).ToList();
-    public async Task<List<BookingServiceMapping>> GetBookingServiceMappingByPaymentMethod(int paymentMethodId) => (await _clientService1.GetEnumerable("BookingService/GetBookingServiceMappingByPaymentMethod/", paymentMethodId)).ToList();
+    public async Task<List<BookingServiceMapping>> GetBookingServiceByBookingId(int? id, bool forReport = false, int bookingServiceId = 0) => (await _bookingServiceMappingService.GetEnumerable("BookingService/GetBookingServiceMappingByBookingId/" + forReport.ToString() + "/" + id.ToString() + "/", bookingServiceId)).ToList();
+    public async Task<List<BookingServiceMapping>> GetBookingServiceMappingByPaymentMethod(int paymentMethodId) => (await _bookingServiceMappingService.GetEnumerable("BookingService/GetBookingServiceMappingByPaymentMethod/", paymentMethodId)).ToList();
     public async Task<List<EcoTaxMapping>> GetEcoTaxesByBookingId(int? id) => (await _ecoTaxService.GetEnumerable("EcoTaxMapping/GetEcoTaxMappingsByBookingId/", id)).ToList();
     public async Task<EcoTax> GetEcoTaxByBookingId(int? id) => await _taxService.Get("EcoTax/GetEcoTaxByBookingId/", id);
     public async Task<bool> Post(CM.Domain.BookingService model) => await _clientService.Post("BookingService", model);

@@ -10,16 +10,16 @@ namespace CM.ApiClient;
 public class CompanyPaymentService : ICompanyPaymentService
 {
     private readonly IApiClientService<CompanyPaymentHistory> _clientService;
-    private readonly IApiClientService<CompanyPaymentHistoryForGrid> _clientService1;
+    private readonly IApiClientService<CompanyPaymentHistoryForGrid> _paymentHistoryForGridService;
 
-    public CompanyPaymentService(IApiClientService<CompanyPaymentHistory> paymentHistoryService, IApiClientService<CompanyPaymentHistoryForGrid> clientService1)
+    public CompanyPaymentService(IApiClientService<CompanyPaymentHistory> paymentHistoryService, IApiClientService<CompanyPaymentHistoryForGrid> paymentHistoryForGridService)
     {
         _clientService = paymentHistoryService;
-        _clientService1 = clientService1;
+        _paymentHistoryForGridService = paymentHistoryForGridService;
     }
 
     public async Task<IEnumerable<CompanyPaymentHistory>> GetAll() => await _clientService.GetAll("CompanyPaymentHistory");
-    public async Task<IEnumerable<CompanyPaymentHistoryForGrid>> GetPaymentHistoryByCompanyId(int companyId) => await _clientService1.GetAll("CompanyPaymentHistory/GetPaymentHistoryByCompanyId/" + companyId.ToString());
+    public async Task<IEnumerable<CompanyPaymentHistoryForGrid>> GetPaymentHistoryByCompanyId(int companyId) => await _paymentHistoryForGridService.GetAll("CompanyPaymentHistory/GetPaymentHistoryByCompanyId/" + companyId.ToString());
     /// <summary>
     /// Returns the saved record as the server sends it back.
     /// </summary>

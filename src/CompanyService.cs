@@ -11,13 +11,13 @@ namespace CM.ApiClient;
 public class CompanyService : ICompanyService
 {
     private IApiClientService<Company> _clientService;
-    private IApiClientService<CompanyDropdown> _clientService1;
+    private IApiClientService<CompanyDropdown> _companyDropdownService;
     private readonly IApiClientService<Booking> _bookingClientService;
 
-    public CompanyService(IApiClientService<Company> clientService, IApiClientService<CompanyDropdown> clientService1, IApiClientService<Booking> bookingClientService)
+    public CompanyService(IApiClientService<Company> clientService, IApiClientService<CompanyDropdown> companyDropdownService, IApiClientService<Booking> bookingClientService)
     {
         _clientService = clientService;
-        _clientService1 = clientService1;
+        _companyDropdownService = companyDropdownService;
         _bookingClientService = bookingClientService;
     }
 
@@ -46,7 +46,7 @@ public class CompanyService : ICompanyService
 
         return companies;
     }
-    public async Task<IEnumerable<CompanyDropdown>> GetCompaniesDropDown() => await _clientService1.GetAll("Company/GetCompaniesDropDown");
+    public async Task<IEnumerable<CompanyDropdown>> GetCompaniesDropDown() => await _companyDropdownService.GetAll("Company/GetCompaniesDropDown");
     public async Task<Company> Post(Company model) => await _clientService.PostData("Company", model);
     public async Task<bool> Put(Company model, int? id) => await _clientService.Put("Company/", model, id);
     /// <summary>

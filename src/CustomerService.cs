@@ -17,16 +17,16 @@ namespace CM.ApiClient
         /// Three generic clients are needed because each one deserializes a different result shape
         /// from the same controller.
         /// </summary>
-        private readonly IApiClientService<CustomerDropdownForReport> _clientService2;
-        private readonly IApiClientService<CustomerDropdown> _clientService1;
+        private readonly IApiClientService<CustomerDropdownForReport> _customerDropdownForReportService;
+        private readonly IApiClientService<CustomerDropdown> _customerDropdownService;
         private readonly IExtendedApiClientService<USP_GetCustomersByBookingType_Result, CustomerSpParameter> _customersByBookingTypeService;
 
-        public CustomerService(IApiClientService<Customer> clientService, IApiClientService<CustomerDropdown> clientService1, IExtendedApiClientService<USP_GetCustomersByBookingType_Result,CustomerSpParameter> customersByBookingTypeService, IApiClientService<CustomerDropdownForReport> clientService2)
+        public CustomerService(IApiClientService<Customer> clientService, IApiClientService<CustomerDropdown> customerDropdownService, IExtendedApiClientService<USP_GetCustomersByBookingType_Result,CustomerSpParameter> customersByBookingTypeService, IApiClientService<CustomerDropdownForReport> customerDropdownForReportService)
         {
             _clientService = clientService;
-            _clientService1 = clientService1;
+            _customerDropdownService = customerDropdownService;
             _customersByBookingTypeService = customersByBookingTypeService;
-            _clientService2 = clientService2;
+            _customerDropdownForReportService = customerDropdownForReportService;
         }
         public async Task<bool> Delete(int? id)
         {
@@ -46,20 +46,20 @@ namespace CM.ApiClient
         {
             // Null type or status concatenates as an empty segment, giving a double slash in the
             // path.
-            return await _clientService2.GetAll("Customers/GetCustomersDropDownByStatusAndType/"+type+"/"+status);
+            return await _customerDropdownForReportService.GetAll("Customers/GetCustomersDropDownByStatusAndType/"+type+"/"+status);
         }
         /// <summary>
         /// The default of 0 is still sent as a path segment, so the route always has a trailing id.
         /// </summary>
         public async Task<IEnumerable<CustomerDropdown>> GetCustomersDropDown(int customerId=0)
         {
-            return await _clientService1.GetAll("Customers/GetCustomersDropDown/"+ customerId);
+            return await _customerDropdownService.GetAll("Customers/GetCustomersDropDown/"+ customerId);
         }
 
         public async Task<IEnumerable<CustomerDropdown>> AutoCompleteCustomersDropDown(string prefix)
         {
             // The prefix is escaped, so slashes or reserved characters in it stay in its segment.
-            return await _clientService1.GetAll("Customers/AutoCompleteCustomersDropDown/" + Uri.EscapeDataString(prefix ?? ""));
+            return await _customerDropdownService.GetAll("Customers/AutoCompleteCustomersDropDown/" + Uri.EscapeDataString(prefix ?? ""));
         }
 
         public async Task<Customer> Post(Customer model)

@@ -13,77 +13,77 @@ namespace CM.ApiClient
     public class HbsService: IHbsService
     {
         private IApiClientService<VwBookingQuantity> _clientServiceVw;
-        private IApiClientService<RoomTypeForHbs> _clientService1;
-        private readonly IExtendedApiClientService<RoomTypeForHbs, HbsSearchModel> _clientService2;
-        private readonly IApiClientService<BookingModelForHbs> _clientService3;
+        private IApiClientService<RoomTypeForHbs> _roomTypeForHbsService;
+        private readonly IExtendedApiClientService<RoomTypeForHbs, HbsSearchModel> _roomTypeSearchService;
+        private readonly IApiClientService<BookingModelForHbs> _bookingModelForHbsService;
         private readonly IApiClientService<BookingPriceModel> _clientPriceService;
-        private readonly IApiClientService<string> _clientService4;
-        private readonly IApiClientService<Tenant> _clientService10;
-        private readonly IApiClientService<Property> _clientService9;
-        private readonly IApiClientService<Customer> _clientService8;
-        private readonly IApiClientService<Room> _clientService13;
-        private readonly IApiClientService<Coupon> _clientService14;
-        private readonly IApiClientService<RoomTypeByDate> _clientService15;
-        private readonly IApiClientService<Booking> _clientService7;
-        private readonly IApiClientService<EcoTax> _clientService11;
-        private readonly IApiClientService<CM.Domain.BookingService> _clientService12;
-        private readonly IApiClientService<TempBooking> _clientService5;
-        private readonly IApiClientService<Country>_clientService6;
+        private readonly IApiClientService<string> _stringService;
+        private readonly IApiClientService<Tenant> _tenantService;
+        private readonly IApiClientService<Property> _propertyService;
+        private readonly IApiClientService<Customer> _customerService;
+        private readonly IApiClientService<Room> _roomService;
+        private readonly IApiClientService<Coupon> _couponService;
+        private readonly IApiClientService<RoomTypeByDate> _roomTypeByDateService;
+        private readonly IApiClientService<Booking> _bookingService;
+        private readonly IApiClientService<EcoTax> _ecoTaxService;
+        private readonly IApiClientService<CM.Domain.BookingService> _bookingServiceService;
+        private readonly IApiClientService<TempBooking> _tempBookingService;
+        private readonly IApiClientService<Country>_countryService;
 
-        public HbsService(IApiClientService<VwBookingQuantity> clientServiceVw, IApiClientService<RoomTypeForHbs> clientService1, IExtendedApiClientService<RoomTypeForHbs, HbsSearchModel> clientService2, 
-                IApiClientService<BookingModelForHbs> clientService3, IApiClientService<BookingPriceModel> clientPriceService, IApiClientService<string> clientService4, IApiClientService<Tenant> clientService10,
-                IApiClientService<Property> clientService9, IApiClientService<Customer> clientService8, IApiClientService<Room> clientService13, IApiClientService<Coupon> clientService14,
-                IApiClientService<RoomTypeByDate> clientService15, IApiClientService<Booking> clientService7, IApiClientService<EcoTax> clientService11, IApiClientService<CM.Domain.BookingService> clientService12,
-                IApiClientService<TempBooking> clientService5, IApiClientService<Country> clientService6
+        public HbsService(IApiClientService<VwBookingQuantity> clientServiceVw, IApiClientService<RoomTypeForHbs> roomTypeForHbsService, IExtendedApiClientService<RoomTypeForHbs, HbsSearchModel> roomTypeSearchService, 
+                IApiClientService<BookingModelForHbs> bookingModelForHbsService, IApiClientService<BookingPriceModel> clientPriceService, IApiClientService<string> stringService, IApiClientService<Tenant> tenantService,
+                IApiClientService<Property> propertyService, IApiClientService<Customer> customerService, IApiClientService<Room> roomService, IApiClientService<Coupon> couponService,
+                IApiClientService<RoomTypeByDate> roomTypeByDateService, IApiClientService<Booking> bookingService, IApiClientService<EcoTax> ecoTaxService, IApiClientService<CM.Domain.BookingService> bookingServiceService,
+                IApiClientService<TempBooking> tempBookingService, IApiClientService<Country> countryService
             )
         {
             _clientServiceVw = clientServiceVw;
-            _clientService1 = clientService1;
-            _clientService2 = clientService2;
-            _clientService3 = clientService3;
+            _roomTypeForHbsService = roomTypeForHbsService;
+            _roomTypeSearchService = roomTypeSearchService;
+            _bookingModelForHbsService = bookingModelForHbsService;
             _clientPriceService = clientPriceService;
-            _clientService4 = clientService4;
-            _clientService10 = clientService10;
-            _clientService9 = clientService9;
-            _clientService8 = clientService8;
-            _clientService13 = clientService13;
-            _clientService14 = clientService14;
-            _clientService15 = clientService15;
-            _clientService7 = clientService7;
-            _clientService11 = clientService11;
-            _clientService12 = clientService12;
-            _clientService5 = clientService5;
-            _clientService6 = clientService6;
+            _stringService = stringService;
+            _tenantService = tenantService;
+            _propertyService = propertyService;
+            _customerService = customerService;
+            _roomService = roomService;
+            _couponService = couponService;
+            _roomTypeByDateService = roomTypeByDateService;
+            _bookingService = bookingService;
+            _ecoTaxService = ecoTaxService;
+            _bookingServiceService = bookingServiceService;
+            _tempBookingService = tempBookingService;
+            _countryService = countryService;
         }
 
         public async Task<decimal> GetServiceCostForHbs(int quantity, int noOfDays, int boardId)
         {
             // The string client's GetDecimal result is converted again so the method always
             // returns decimal.
-            var res = await _clientService4.GetDecimal("Hbs/GetServiceCostForHbs/"+quantity+"/"+noOfDays+"/"+boardId);
+            var res = await _stringService.GetDecimal("Hbs/GetServiceCostForHbs/"+quantity+"/"+noOfDays+"/"+boardId);
             return Convert.ToDecimal(res);
         }
         public async Task<IEnumerable<Country>> GetCountries()
         {
-            return await _clientService6.GetAll("Hbs/GetCountries");
+            return await _countryService.GetAll("Hbs/GetCountries");
         }
         public async Task<TempBooking> CreateTempBooking(TempBooking model)
         {
-            return await _clientService5.PostData("Hbs/CreateTempBooking",model);
+            return await _tempBookingService.PostData("Hbs/CreateTempBooking",model);
         }
         public async Task<TempBooking> UpdateTempBooking(TempBooking model)
         {
-            return await _clientService5.PostData("Hbs/UpdateTempBooking", model);
+            return await _tempBookingService.PostData("Hbs/UpdateTempBooking", model);
         }
         public async Task<TempBooking> GetTempBooking(int id)
         {
-            return await _clientService5.Get("Hbs/GetTempBooking/" + id);
+            return await _tempBookingService.Get("Hbs/GetTempBooking/" + id);
         }
         public async Task<List<BookingServiceMapping>> GetBookingServiceByBookingId(int? id, bool forReport = false)
         {
             var response = new List<BookingServiceMapping>();
             // The id is appended to a path ending in a slash; a null id yields a path with no id.
-            var res = await _clientService12.GetEnumerable("Hbs/GetBookingServiceByBookingId/", id);
+            var res = await _bookingServiceService.GetEnumerable("Hbs/GetBookingServiceByBookingId/", id);
             if (res.Any())
             {
                 foreach (var service in res.ToList())
@@ -107,59 +107,59 @@ namespace CM.ApiClient
         }
         public async Task<EcoTax> GetEcoTaxByBookingId(int? id)
         {
-            return await _clientService11.Get("Hbs/GetEcoTaxByBookingId/", id);
+            return await _ecoTaxService.Get("Hbs/GetEcoTaxByBookingId/", id);
         }
         public async Task<Booking> GetBookingByRefNo(string refNo)
         {
             // Only the first booking matching the reference is returned; no match throws
             // InvalidOperationException instead of returning null.
-            return (await _clientService7.GetAll("Hbs/GetByBookingRefNo/" + refNo)).FirstOrDefault() ?? throw new InvalidOperationException();
+            return (await _bookingService.GetAll("Hbs/GetByBookingRefNo/" + refNo)).FirstOrDefault() ?? throw new InvalidOperationException();
         }
         public async Task<Coupon> GetCouponByFilter(Coupon filter)
         {
             // The filter is posted as the body, so the match criteria come from whichever Coupon
             // fields are set.
-            return await _clientService14.PostData("Hbs/GetCouponByFilter",filter);
+            return await _couponService.PostData("Hbs/GetCouponByFilter",filter);
         }
         public async Task<IEnumerable<RoomTypeByDate>> GetRoomBookingsByDateRange(int roomTypeId, DateTime currentDate)
         {
             // The date is sent as yyyy-MM-dd, so bookings are looked up by day with the time
             // ignored.
-            return await _clientService15.GetAll("Hbs/GetRoomBookingsByDateRange/"+roomTypeId+"/"+ currentDate.ToString("yyyy-MM-dd"));
+            return await _roomTypeByDateService.GetAll("Hbs/GetRoomBookingsByDateRange/"+roomTypeId+"/"+ currentDate.ToString("yyyy-MM-dd"));
         }
         public async Task<Room> GetRoomById(int? id)
         {
-            return await _clientService13.Get("Hbs/GetRoomById/", id);
+            return await _roomService.Get("Hbs/GetRoomById/", id);
         }
         public async Task<Customer> GetCustomerById(int? id)
         {
-            return await _clientService8.Get("Hbs/GetCustomerById/", id);
+            return await _customerService.Get("Hbs/GetCustomerById/", id);
         }
         public async Task<Property> GetPropertyById(int? id)
         {
-            return await _clientService9.Get("Hbs/GetPropertyById/", id);
+            return await _propertyService.Get("Hbs/GetPropertyById/", id);
         }
         public async Task<Tenant> GetTenantById(int? id)
         {
-            return await _clientService10.Get("Hbs/GetTenantById/", id);
+            return await _tenantService.Get("Hbs/GetTenantById/", id);
         }
         public async Task<IEnumerable<RoomTypeForHbs>> GetAllRoomTypes()
         {
-            return await _clientService1.GetAll("Hbs/GetRoomTypesForHbs");
+            return await _roomTypeForHbsService.GetAll("Hbs/GetRoomTypesForHbs");
         }
         public async Task<IEnumerable<RoomTypeForHbs>> SearchAllRoomTypes(HbsSearchModel model)
         {
             // Uses the extended client, so a failed search gives an empty list rather than an
             // error.
-            return await _clientService2.PostData("Hbs/SearchRoomTypesForHbs", model);
+            return await _roomTypeSearchService.PostData("Hbs/SearchRoomTypesForHbs", model);
         }
         public async Task<RoomTypeForHbs> GetRoomTypes(int id)
         {
-            return await _clientService1.Get("Hbs/GetRoomTypesForHbs/"+id);
+            return await _roomTypeForHbsService.Get("Hbs/GetRoomTypesForHbs/"+id);
         }
         public async Task<(string bookingRef, decimal totalPayable)> BookRoom(BookingModelForHbs model)
         {
-            var result = await _clientService3.PostData("Hbs/BookNow", model);
+            var result = await _bookingModelForHbsService.PostData("Hbs/BookNow", model);
             // Throws a NullReferenceException if the post returns no booking, since result is
             // dereferenced directly.
             return (result.BookingRefNo!, result.DefaultPrice);
@@ -168,7 +168,7 @@ namespace CM.ApiClient
         {
             // All four values go into path segments unencoded, so a reference or amount with a
             // slash or a culture decimal separator changes the route.
-            return await _clientService4.Post("Hbs/UpdateBookingStatus/"+ bookingRef + "/" + status + "/" + paymentRef + "/" + totalPaid, null);
+            return await _stringService.Post("Hbs/UpdateBookingStatus/"+ bookingRef + "/" + status + "/" + paymentRef + "/" + totalPaid, null);
         }
         public async Task<IEnumerable<VwBookingQuantity>> GetBookingQuantity(DateTime currentDate, int roomTypeId)
         {
@@ -184,7 +184,7 @@ namespace CM.ApiClient
         public async Task<RoomTypeForHbs> GetRoomTypeByName(string name)
         {
             // The name is escaped, so spaces and reserved characters stay in its segment.
-            return await _clientService1.Get("Hbs/GetRoomTypesForHbsByName/" + Uri.EscapeDataString(name ?? ""));
+            return await _roomTypeForHbsService.Get("Hbs/GetRoomTypesForHbsByName/" + Uri.EscapeDataString(name ?? ""));
         }
     }
 }

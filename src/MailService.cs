@@ -8,27 +8,27 @@ namespace CM.ApiClient
     /// </summary>
     public class MailService : IMailService
     {
-        private readonly IApiClientService<Newsletter> _clientService1;
-        private readonly IApiClientService<string> _clientService2;
-        private readonly IApiClientService<EmailModel> _clientService3;
+        private readonly IApiClientService<Newsletter> _newsletterService;
+        private readonly IApiClientService<string> _unsubscribeService;
+        private readonly IApiClientService<EmailModel> _emailModelService;
         private readonly IApiClientService<EmailTemplate> _emailTemplateService;
         /// <summary>
         /// Read once from options when the service is constructed.
         /// </summary>
         private readonly SmtpConfig _mailSettings;
 
-        public MailService(IApiClientService<Newsletter> clientService1, IApiClientService<string> clientService2, IOptions<SmtpConfig> mailSettings, IApiClientService<EmailModel> clientService3, IApiClientService<EmailTemplate> emailTemplateService)
+        public MailService(IApiClientService<Newsletter> newsletterService, IApiClientService<string> unsubscribeService, IOptions<SmtpConfig> mailSettings, IApiClientService<EmailModel> emailModelService, IApiClientService<EmailTemplate> emailTemplateService)
         {
-            _clientService1 = clientService1;
-            _clientService2 = clientService2;
+            _newsletterService = newsletterService;
+            _unsubscribeService = unsubscribeService;
             _mailSettings = mailSettings.Value;
-            _clientService3 = clientService3;
+            _emailModelService = emailModelService;
             _emailTemplateService = emailTemplateService;
         }
 
         public async Task<bool> SubscribeToNewsletter(Newsletter model)
         {
-            return await _clientService1.Post("Hbs/SubscribeToNewsletter", model);
+            return await _newsletterService.Post("Hbs/SubscribeToNewsletter", model);
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<string> UnSubscribeToNewsletter(string email)
         {
-            return await _clientService2.Get("Hbs/UnSubscribeToNewsletter/" + Uri.EscapeDataString(email ?? ""));
+            return await _unsubscribeService.Get("Hbs/UnSubscribeToNewsletter/" + Uri.EscapeDataString(email ?? ""));
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<bool> SendEmailAsync(string recipentEmail, string messageHtmlTxt, string subject, string attachment = "")
         {
-            return await _clientService3.Post("Hbs/SendMail",
+            return await _emailModelService.Post("Hbs/SendMail",
                 new EmailModel()
                 {
                     Attachment = attachment,

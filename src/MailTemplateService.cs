@@ -8,12 +8,12 @@ namespace CM.ApiClient
     public class MailTemplateService : IMailTemplateService
     {
         private readonly IApiClientService<EmailTemplate> _clientService;
-        private readonly IApiClientService<EmailTemplateType> _clientService1;
+        private readonly IApiClientService<EmailTemplateType> _emailTemplateTypeService;
 
-        public MailTemplateService(IApiClientService<EmailTemplate> clientService, IApiClientService<EmailTemplateType> clientService1)
+        public MailTemplateService(IApiClientService<EmailTemplate> clientService, IApiClientService<EmailTemplateType> emailTemplateTypeService)
         {
             _clientService = clientService;
-            _clientService1 = clientService1;
+            _emailTemplateTypeService = emailTemplateTypeService;
         }
 
         public async Task<bool> Delete(int? id)
@@ -33,7 +33,7 @@ namespace CM.ApiClient
         public async Task<IEnumerable<EmailTemplateType>> GetEmailTemplateTypes()
         {
             // Uses a separate client because template types have their own model.
-            return await _clientService1.GetAll("EmailTemplates/GetEmailTemplateTypes");
+            return await _emailTemplateTypeService.GetAll("EmailTemplates/GetEmailTemplateTypes");
         }
 
         public async Task<bool> Post(EmailTemplate model)

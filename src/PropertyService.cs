@@ -9,11 +9,11 @@ namespace CM.ApiClient
     public class PropertyService : IPropertyService
     {
         private readonly IApiClientService<Property> _clientService;
-        private readonly IApiClientService<PropertyDropDown> _clientService1;
-        public PropertyService(IApiClientService<Property> clientService, IApiClientService<PropertyDropDown> clientService1)
+        private readonly IApiClientService<PropertyDropDown> _propertyDropDownService;
+        public PropertyService(IApiClientService<Property> clientService, IApiClientService<PropertyDropDown> propertyDropDownService)
         {
             _clientService = clientService;
-            _clientService1 = clientService1;
+            _propertyDropDownService = propertyDropDownService;
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<List<PropertyDropDown>> GetPropertiesDropDown()
         {
-            return await _clientService1.GetAll("Properties/GetPropertiesDropDown");
+            return await _propertyDropDownService.GetAll("Properties/GetPropertiesDropDown");
         }
 
         /// <summary>

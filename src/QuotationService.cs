@@ -14,17 +14,13 @@ namespace CM.ApiClient
         IApiClientService<QuotationForGrid> _quotationForGridService;
         IApiClientService<QuotationDetails> _quotationDetailsService;
         IApiClientService<QuotationForDetail> _quotationForDetailService;
-        /// <summary>
-        /// Parameter names are out of order (clientService3 before clientService2); assignment goes
-        /// by type, so keep the pairs matched when editing.
-        /// </summary>
-        public QuotationService(IApiClientService<Quotation> clientService, IApiClientService<QuotationForGrid> clientService1, 
-            IApiClientService<QuotationDetails> clientService3, IApiClientService<QuotationForDetail> clientService2)
+        public QuotationService(IApiClientService<Quotation> quotationService, IApiClientService<QuotationForGrid> quotationForGridService, 
+            IApiClientService<QuotationDetails> quotationDetailsService, IApiClientService<QuotationForDetail> quotationForDetailService)
         {
-            _quotationService = clientService;
-            _quotationForGridService = clientService1;
-            _quotationDetailsService = clientService3;
-            _quotationForDetailService = clientService2;
+            _quotationService = quotationService;
+            _quotationForGridService = quotationForGridService;
+            _quotationDetailsService = quotationDetailsService;
+            _quotationForDetailService = quotationForDetailService;
         }
         public async Task<bool> Delete(int? id)
         {

@@ -8,14 +8,14 @@ namespace CM.ApiClient
     public class RatePlanService : IRatePlanService
     {
         private readonly IApiClientService<RatePlan> _clientService;
-        private readonly IApiClientService<RatePlanForDropDown> _clientService1;
+        private readonly IApiClientService<RatePlanForDropDown> _ratePlanForDropDownService;
         private readonly IApiClientService<VwRatePlan> _clientVwService;
 
-        public RatePlanService(IApiClientService<RatePlan> clientService, IApiClientService<VwRatePlan> clientVwService, IApiClientService<RatePlanForDropDown> clientService1)
+        public RatePlanService(IApiClientService<RatePlan> clientService, IApiClientService<VwRatePlan> clientVwService, IApiClientService<RatePlanForDropDown> ratePlanForDropDownService)
         {
             _clientService = clientService;
             _clientVwService = clientVwService;
-            _clientService1 = clientService1;
+            _ratePlanForDropDownService = ratePlanForDropDownService;
         }
 
         public async Task<bool> Delete(int? id)
@@ -76,7 +76,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<IEnumerable<RatePlanForDropDown>> GetAllForDropDown(int tenantId)
         {
-            return await _clientService1.GetAll("RatePlans/GetRatePlansForDropdown/" + tenantId.ToString());
+            return await _ratePlanForDropDownService.GetAll("RatePlans/GetRatePlansForDropdown/" + tenantId.ToString());
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<int> GetDefaultRatePlan(int tenantId)
         {
-            var x = await _clientService1.GetAll("RatePlans/GetDefaultRatePlan/" + tenantId.ToString());
+            var x = await _ratePlanForDropDownService.GetAll("RatePlans/GetDefaultRatePlan/" + tenantId.ToString());
             if(x.Any())
             {
                 return x.FirstOrDefault().Id;

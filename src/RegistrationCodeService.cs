@@ -14,11 +14,11 @@ public class RegistrationCodeService : IRegistrationCodeService
     private IApiClientService<MarkAsUsedRequest> _markAsUsedService;
     private readonly IHttpContextAccessor _httpContextAccessor;
     private readonly AppConfig _config;
-    public RegistrationCodeService(IApiClientService<RegistrationCode> clientService, IApiClientService<MarkAsUsedRequest>clientService1,
+    public RegistrationCodeService(IApiClientService<RegistrationCode> clientService, IApiClientService<MarkAsUsedRequest>markAsUsedService,
         IHttpContextAccessor httpContextAccessor, IOptions<AppConfig> config)
     {
         _registrationCodeService = clientService;
-        _markAsUsedService = clientService1;
+        _markAsUsedService = markAsUsedService;
         _httpContextAccessor = httpContextAccessor;
         _config = config.Value;
     }

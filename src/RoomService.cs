@@ -16,15 +16,15 @@ namespace CM.ApiClient
         private IExtendedApiClientService<USP_GetRoomByFilter_Result, RoomsSpParameter> _roomByFilterService;
         private IExtendedApiClientService<USP_GetRoomBookingDetails_Result, RoomsSpParameter> _roomBookingDetailsService;
         private IApiClientService<USP_GetRoomDetails_Result> _roomDetailsService;
-        private IApiClientService<ReportModel> _clientService1;
+        private IApiClientService<ReportModel> _reportModelService;
 
-        public RoomService(IApiClientService<Room> clientService, IExtendedApiClientService<USP_GetRoomByFilter_Result, RoomsSpParameter> roomByFilterService, IExtendedApiClientService<USP_GetRoomBookingDetails_Result, RoomsSpParameter> roomBookingDetailsService, IApiClientService<USP_GetRoomDetails_Result> roomDetailsService, IApiClientService<ReportModel> clientService1)
+        public RoomService(IApiClientService<Room> clientService, IExtendedApiClientService<USP_GetRoomByFilter_Result, RoomsSpParameter> roomByFilterService, IExtendedApiClientService<USP_GetRoomBookingDetails_Result, RoomsSpParameter> roomBookingDetailsService, IApiClientService<USP_GetRoomDetails_Result> roomDetailsService, IApiClientService<ReportModel> reportModelService)
         {
             _clientService = clientService;
             _roomByFilterService = roomByFilterService;
             _roomBookingDetailsService = roomBookingDetailsService;
             _roomDetailsService = roomDetailsService;
-            _clientService1 = clientService1;
+            _reportModelService = reportModelService;
         }
 
         public async Task<bool> Delete(int? id)
@@ -149,7 +149,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<bool> UpdateRoomStatus(ReportModel model)
         {
-            return await _clientService1.Post("Rooms/UpdateRoomStatus", model);
+            return await _reportModelService.Post("Rooms/UpdateRoomStatus", model);
         }
     }
 }

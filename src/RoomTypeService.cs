@@ -15,46 +15,46 @@ namespace CM.ApiClient
         private readonly IApiClientService<RoomType> _clientService;
         private readonly IApiClientService<VwBookingQuantity> _clientServiceVw;
         private readonly IApiClientService<USP_GetRoomTypeswithRoomCount_Result> _roomCountService;
-        private readonly IApiClientService<RoomTypeForHbs> _clientService1;
-        private readonly IApiClientService<HbsSearchModel> _clientService2;
-        private readonly IApiClientService<BookingModelForHbs> _clientService3;
+        private readonly IApiClientService<RoomTypeForHbs> _roomTypeForHbsService;
+        private readonly IApiClientService<HbsSearchModel> _hbsSearchModelService;
+        private readonly IApiClientService<BookingModelForHbs> _bookingModelForHbsService;
 
         private readonly IApiClientService<BookingPriceModel> _clientPriceService;
-        private readonly IApiClientService<string> _clientService4;
-        private readonly IApiClientService<Tenant> _clientService10;
-        private readonly IApiClientService<Property> _clientService9;
+        private readonly IApiClientService<string> _stringService;
+        private readonly IApiClientService<Tenant> _tenantService;
+        private readonly IApiClientService<Property> _propertyService;
 
-        private readonly IApiClientService<Customer> _clientService8;
-        private readonly IApiClientService<Room> _clientService13;
-        private readonly IApiClientService<Coupon> _clientService14;
-        private readonly IApiClientService<RoomTypeByDate> _clientService15;
-        private readonly IApiClientService<Booking> _clientService7;
-        private readonly IApiClientService<EcoTax> _clientService11;
-        private readonly IApiClientService<CM.Domain.BookingService> _clientService12;
-        private readonly IApiClientService<TempBooking> _clientService5;
-        private readonly IApiClientService<Country> _clientService6;
+        private readonly IApiClientService<Customer> _customerService;
+        private readonly IApiClientService<Room> _roomService;
+        private readonly IApiClientService<Coupon> _couponService;
+        private readonly IApiClientService<RoomTypeByDate> _roomTypeByDateService;
+        private readonly IApiClientService<Booking> _bookingService;
+        private readonly IApiClientService<EcoTax> _ecoTaxService;
+        private readonly IApiClientService<CM.Domain.BookingService> _bookingServiceService;
+        private readonly IApiClientService<TempBooking> _tempBookingService;
+        private readonly IApiClientService<Country> _countryService;
 
-        public RoomTypeService(IApiClientService<RoomType> clientService, IApiClientService<VwBookingQuantity> clientServiceVw, IApiClientService<USP_GetRoomTypeswithRoomCount_Result> roomCountService, IApiClientService<RoomTypeForHbs> clientService1, IApiClientService<HbsSearchModel> clientService2, IApiClientService<BookingModelForHbs> clientService3, IApiClientService<BookingPriceModel> clientPriceService, IApiClientService<string> clientService4, IApiClientService<Tenant> clientService10, IApiClientService<Property> clientService9, IApiClientService<Customer> clientService8, IApiClientService<Room> clientService13, IApiClientService<Coupon> clientService14, IApiClientService<RoomTypeByDate> clientService15, IApiClientService<Booking> clientService7, IApiClientService<EcoTax> clientService11, IApiClientService<CM.Domain.BookingService> clientService12, IApiClientService<TempBooking> clientService5, IApiClientService<Country> clientService6)
+        public RoomTypeService(IApiClientService<RoomType> clientService, IApiClientService<VwBookingQuantity> clientServiceVw, IApiClientService<USP_GetRoomTypeswithRoomCount_Result> roomCountService, IApiClientService<RoomTypeForHbs> roomTypeForHbsService, IApiClientService<HbsSearchModel> hbsSearchModelService, IApiClientService<BookingModelForHbs> bookingModelForHbsService, IApiClientService<BookingPriceModel> clientPriceService, IApiClientService<string> stringService, IApiClientService<Tenant> tenantService, IApiClientService<Property> propertyService, IApiClientService<Customer> customerService, IApiClientService<Room> roomService, IApiClientService<Coupon> couponService, IApiClientService<RoomTypeByDate> roomTypeByDateService, IApiClientService<Booking> bookingService, IApiClientService<EcoTax> ecoTaxService, IApiClientService<CM.Domain.BookingService> bookingServiceService, IApiClientService<TempBooking> tempBookingService, IApiClientService<Country> countryService)
         {
             _clientService = clientService;
             _clientServiceVw = clientServiceVw;
             _roomCountService = roomCountService;
-            _clientService1 = clientService1;
-            _clientService2 = clientService2;
-            _clientService3 = clientService3;
+            _roomTypeForHbsService = roomTypeForHbsService;
+            _hbsSearchModelService = hbsSearchModelService;
+            _bookingModelForHbsService = bookingModelForHbsService;
             _clientPriceService = clientPriceService;
-            _clientService4 = clientService4;
-            _clientService10 = clientService10;
-            _clientService9 = clientService9;
-            _clientService8 = clientService8;
-            _clientService13 = clientService13;
-            _clientService14 = clientService14;
-            _clientService15 = clientService15;
-            _clientService7 = clientService7;
-            _clientService11 = clientService11;
-            _clientService12 = clientService12;
-            _clientService5 = clientService5;
-            _clientService6 = clientService6;
+            _stringService = stringService;
+            _tenantService = tenantService;
+            _propertyService = propertyService;
+            _customerService = customerService;
+            _roomService = roomService;
+            _couponService = couponService;
+            _roomTypeByDateService = roomTypeByDateService;
+            _bookingService = bookingService;
+            _ecoTaxService = ecoTaxService;
+            _bookingServiceService = bookingServiceService;
+            _tempBookingService = tempBookingService;
+            _countryService = countryService;
         }
 
         /// <summary>

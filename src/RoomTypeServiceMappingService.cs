@@ -8,10 +8,10 @@ namespace CM.ApiClient
     /// Reads and deletes use the entity type, while Post sends the richer mapping model through a
     /// separate client.
     /// </summary>
-    public class RoomTypeServiceMappingService(IApiClientService<RoomTypeServiceMapping> clientService, IApiClientService<RoomTypeServiceMappingModel> clientService1) : IRoomTypeServiceMappingService
+    public class RoomTypeServiceMappingService(IApiClientService<RoomTypeServiceMapping> clientService, IApiClientService<RoomTypeServiceMappingModel> mappingModelService) : IRoomTypeServiceMappingService
     {
         private readonly IApiClientService<RoomTypeServiceMapping> _clientService = clientService;
-        private readonly IApiClientService<RoomTypeServiceMappingModel> _clientService1 = clientService1;
+        private readonly IApiClientService<RoomTypeServiceMappingModel> _mappingModelService = mappingModelService;
 
         public async Task<bool> Delete(int? id)
         {
@@ -36,7 +36,7 @@ namespace CM.ApiClient
         {
             // Posts RoomTypeServiceMappingModel rather than RoomTypeServiceMapping, so the body
             // has the model's shape.
-            return await _clientService1.Post("RoomTypeServiceMappings", model);
+            return await _mappingModelService.Post("RoomTypeServiceMappings", model);
         }
 
         public async Task<bool> Put(RoomTypeServiceMapping model, int? id)

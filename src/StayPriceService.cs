@@ -11,11 +11,11 @@ namespace CM.ApiClient
     public class StayPriceService : IStayPriceService
     {
         private readonly IApiClientService<StayPrice> _clientService;
-        private readonly IApiClientService<List<StayPrice>> _clientService1;
-        public StayPriceService(IApiClientService<StayPrice> clientService, IApiClientService<List<StayPrice>> clientService1)
+        private readonly IApiClientService<List<StayPrice>> _stayPriceListService;
+        public StayPriceService(IApiClientService<StayPrice> clientService, IApiClientService<List<StayPrice>> stayPriceListService)
         {
             _clientService = clientService;
-            _clientService1 = clientService1;
+            _stayPriceListService = stayPriceListService;
         }
         public async Task<bool> Delete(int? id)
         {
@@ -34,7 +34,7 @@ namespace CM.ApiClient
         {
             // The whole list is posted in one request with the booking id in the path, using the
             // list-typed client.
-            return await _clientService1.Post("StayPrice/PostStayPrice/" + bookingId, model);
+            return await _stayPriceListService.Post("StayPrice/PostStayPrice/" + bookingId, model);
         }
         public async Task<bool> Put(StayPrice model, int? id)
         {

@@ -11,17 +11,17 @@ namespace CM.ApiClient
     /// </summary>
     public class TenantService : ITenantService
     {
-        private readonly IApiClientService<Tenant> _client_Service;
-        private readonly IApiClientService<HbsPropertyDetails> _clientService;
-        private readonly IApiClientService<Reviews> _clientService1;
-        private readonly IApiClientService<HbsReview> _clientService2;
+        private readonly IApiClientService<Tenant> _clientService;
+        private readonly IApiClientService<HbsPropertyDetails> _hbsPropertyDetailsService;
+        private readonly IApiClientService<Reviews> _reviewsService;
+        private readonly IApiClientService<HbsReview> _hbsReviewService;
 
-        public TenantService(IApiClientService<Tenant> client_Service, IApiClientService<HbsPropertyDetails> clientService, IApiClientService<Reviews> clientService1, IApiClientService<HbsReview> clientService2)
+        public TenantService(IApiClientService<Tenant> clientService, IApiClientService<HbsPropertyDetails> hbsPropertyDetailsService, IApiClientService<Reviews> reviewsService, IApiClientService<HbsReview> hbsReviewService)
         {
-            _client_Service = client_Service;
             _clientService = clientService;
-            _clientService1 = clientService1;
-            _clientService2 = clientService2;
+            _hbsPropertyDetailsService = hbsPropertyDetailsService;
+            _reviewsService = reviewsService;
+            _hbsReviewService = hbsReviewService;
         }
 
         /// <summary>
@@ -30,32 +30,32 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<bool> Delete(int? id)
         {
-            return await _client_Service.Delete("Tenants/", id);
+            return await _clientService.Delete("Tenants/", id);
         }
 
         public async Task<Tenant> Get(int? id)
         {
-            return await _client_Service.Get("Tenants/", id);
+            return await _clientService.Get("Tenants/", id);
         }
 
         public async Task<IEnumerable<Tenant>> GetAll()
         {
-            return await _client_Service.GetAll("Tenants");
+            return await _clientService.GetAll("Tenants");
         }
 
         public async Task<Tenant> Post(Tenant model)
         {
-            return await _client_Service.PostData("Tenants", model);
+            return await _clientService.PostData("Tenants", model);
         }
 
         public async Task<bool> Put(Tenant model, int? id)
         {
-            return await _client_Service.Put("Tenants/", model, id);
+            return await _clientService.Put("Tenants/", model, id);
         }
 
         public async Task<IEnumerable<Reviews>> GetReviews()
         {
-            return await _clientService1.GetAll("Hbs/GetReviews");
+            return await _reviewsService.GetAll("Hbs/GetReviews");
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task GetTenantForHbs()
         {
-            var Hbs = await _clientService.Get("Hbs/GetTenantForHbs");
+            var Hbs = await _hbsPropertyDetailsService.Get("Hbs/GetTenantForHbs");
             // On a null response nothing is copied and the earlier HbsProperty values stay as they
             // were.
             if (Hbs != null)
@@ -106,7 +106,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<HbsReview> PostReviews(HbsReview model)
         {
-            return await _clientService2.PostData("Hbs/PostReview", model);
+            return await _hbsReviewService.PostData("Hbs/PostReview", model);
         }
     }
 }

@@ -11,13 +11,13 @@ namespace CM.ApiClient
     public class WuBookService : IWuBookService
     {
         private readonly IApiClientService<Booking> _clientService;
-        private readonly IApiClientService<Room> _clientService1;
-        private readonly IApiClientService<List<RoomTypeByDate>> _clientService2;
-        public WuBookService(IApiClientService<Booking> clientService, IApiClientService<Room> clientService1, IApiClientService<List<RoomTypeByDate>> clientService2)
+        private readonly IApiClientService<Room> _roomService;
+        private readonly IApiClientService<List<RoomTypeByDate>> _roomTypeByDateListService;
+        public WuBookService(IApiClientService<Booking> clientService, IApiClientService<Room> roomService, IApiClientService<List<RoomTypeByDate>> roomTypeByDateListService)
         {
             _clientService = clientService;
-            _clientService1 = clientService1;
-            _clientService2 = clientService2;
+            _roomService = roomService;
+            _roomTypeByDateListService = roomTypeByDateListService;
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace CM.ApiClient
 
         public async Task<bool> RefreshRooms()
         {
-            return await _clientService1.Refresh("WuBook/GetAllRooms");
+            return await _roomService.Refresh("WuBook/GetAllRooms");
         }
 
         public async Task<Booking> AddReservation(Booking model)
@@ -44,7 +44,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<bool> UpdateTabla(List<RoomTypeByDate> records, bool sendOnlyPriceToOTA)
         {
-            return await _clientService2.Post("WuBook/UpdateTabla/"+ sendOnlyPriceToOTA, records);
+            return await _roomTypeByDateListService.Post("WuBook/UpdateTabla/"+ sendOnlyPriceToOTA, records);
         }
         /// <summary>
         /// These update methods share one list-typed client and differ only in the route, so the
@@ -52,19 +52,19 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<bool> UpdateAvailablity(List<RoomTypeByDate> records)
         {
-            return await _clientService2.Post("WuBook/UpdateAvailablity", records);
+            return await _roomTypeByDateListService.Post("WuBook/UpdateAvailablity", records);
         }
         public async Task<bool> UpdateOta(List<RoomTypeByDate> records)
         {
-            return await _clientService2.Post("WuBook/UpdateOta", records);
+            return await _roomTypeByDateListService.Post("WuBook/UpdateOta", records);
         }
         public async Task<bool> UpdatePrice(List<RoomTypeByDate> records)
         {
-            return await _clientService2.Post("WuBook/UpdatePrice", records);
+            return await _roomTypeByDateListService.Post("WuBook/UpdatePrice", records);
         }
         public async Task<bool> UpdateClosure(List<RoomTypeByDate> records)
         {
-            return await _clientService2.Post("WuBook/UpdateClosure", records);
+            return await _roomTypeByDateListService.Post("WuBook/UpdateClosure", records);
         }
     }
 }
