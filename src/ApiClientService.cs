@@ -369,10 +369,10 @@ namespace CM.ApiClient
 
             // The header is only added when a token exists, so anonymous sessions send no
             // Authorization.
-            var Key = "Bearer " + bearerToken;
+            var authValue = "Bearer " + bearerToken;
             if (!string.IsNullOrWhiteSpace(bearerToken))
             {
-                client.DefaultRequestHeaders.Add("Authorization", Key);
+                client.DefaultRequestHeaders.Add("Authorization", authValue);
             }
             // Always sent, even when the session has no tenant; joining a one-element array yields
             // the value itself, or an empty header value when it is null.

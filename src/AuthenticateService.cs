@@ -126,18 +126,18 @@ namespace CM.ApiClient
             // HttpContext and its Session must be present, so these calls only work inside a
             // request that has session state enabled.
             var bearerToken = _httpContextAccessor.HttpContext.Session.GetString("bearerTokenforcm");
-            var headerToken = _httpContextAccessor.HttpContext.Session.GetString("currentTenantId");
-            var propertyToken = _httpContextAccessor.HttpContext.Session.GetString("SelectedPropertyId");
-            var userToken = _httpContextAccessor.HttpContext.Session.GetString("userId");
+            var tenantId = _httpContextAccessor.HttpContext.Session.GetString("currentTenantId");
+            var propertyId = _httpContextAccessor.HttpContext.Session.GetString("SelectedPropertyId");
+            var userId = _httpContextAccessor.HttpContext.Session.GetString("userId");
             // When no token has been stored yet, the header is still sent, as "Bearer " followed
             // by nothing.
             var authValue = "Bearer " + bearerToken;
             client.DefaultRequestHeaders.Add("Authorization", authValue);
             // With a single string argument the join gives back that same value, so the header
             // carries the stored tenant id as it is.
-            client.DefaultRequestHeaders.Add("CurrentTenantId", string.Join(",", headerToken));
-            client.DefaultRequestHeaders.Add("SelectedPropertyId", propertyToken);
-            client.DefaultRequestHeaders.Add("UserId", userToken);
+            client.DefaultRequestHeaders.Add("CurrentTenantId", string.Join(",", tenantId));
+            client.DefaultRequestHeaders.Add("SelectedPropertyId", propertyId);
+            client.DefaultRequestHeaders.Add("UserId", userId);
         }
     }
 }

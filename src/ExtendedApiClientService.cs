@@ -15,11 +15,11 @@ namespace CM.ApiClient
     public class ExtendedApiClientService<T, T2> : IExtendedApiClientService<T, T2> where T : class
                                                                                     where T2 : class
     {
-        IHttpContextAccessor tk;
+        private readonly IHttpContextAccessor _httpContextAccessor;
         private readonly AppConfig _config;
         public ExtendedApiClientService(IHttpContextAccessor httpContextAccessor, IOptions<AppConfig> config)
         {
-            tk = httpContextAccessor;
+            _httpContextAccessor = httpContextAccessor;
             _config = config.Value;
         }
         public async Task<List<T>> PostData(string url, T2 model)
@@ -94,18 +94,18 @@ namespace CM.ApiClient
             client.DefaultRequestHeaders.Add("ContentType", "application/json");
             // Needs a live HttpContext with session; outside a request HttpContext is null and
             // this throws.
-            var token = tk.HttpContext.Session.GetString("bearerTokenforcm");
-            var tenantId = tk.HttpContext.Session.GetString("currentTenantId");
-            var propertyId = tk.HttpContext.Session.GetString("SelectedPropertyId");
+            var token = _httpContextAccessor.HttpContext.Session.GetString("bearerTokenforcm");
+            var tenantId = _httpContextAccessor.HttpContext.Session.GetString("currentTenantId");
+            var propertyId = _httpContextAccessor.HttpContext.Session.GetString("SelectedPropertyId");
 
             // The explicitly selected property wins; the current property is only a fallback when
             // none is selected.
             if(String.IsNullOrWhiteSpace(propertyId))
             {
-                propertyId = tk.HttpContext.Session.GetString("currentPropertyId");
+                propertyId = _httpContextAccessor.HttpContext.Session.GetString("currentPropertyId");
             }
 
-            var userId = tk.HttpContext.Session.GetString("userId");
+            var userId = _httpContextAccessor.HttpContext.Session.GetString("userId");
             var header = "Bearer " + token;
             client.DefaultRequestHeaders.Add("Authorization", header);
             // string.Join over a single string returns that string unchanged.

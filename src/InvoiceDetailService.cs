@@ -9,12 +9,12 @@ namespace CM.ApiClient
     public class InvoiceDetailService : IInvoiceDetailService
     {
         private readonly IApiClientService<InvoiceDetail> _clientService;
-        private readonly IApiClientService<VwInvoiceDetail> _clientIntService;
+        private readonly IApiClientService<VwInvoiceDetail> _vwInvoiceDetailService;
 
-        public InvoiceDetailService(IApiClientService<InvoiceDetail> clientService, IApiClientService<VwInvoiceDetail> clientIntService)
+        public InvoiceDetailService(IApiClientService<InvoiceDetail> clientService, IApiClientService<VwInvoiceDetail> vwInvoiceDetailService)
         {
             _clientService = clientService;
-            _clientIntService = clientIntService;
+            _vwInvoiceDetailService = vwInvoiceDetailService;
         }
 
         public async Task<bool> Delete(int? id)
@@ -37,7 +37,7 @@ namespace CM.ApiClient
         {
             // The id is appended to the path. Which month counts as "current" is decided by the
             // server.
-            return await _clientIntService.GetEnumerable("InvoiceDetails/GetInvoiceDetailsForCurrentMonth/", id);
+            return await _vwInvoiceDetailService.GetEnumerable("InvoiceDetails/GetInvoiceDetailsForCurrentMonth/", id);
         }
 
         public async Task<IEnumerable<InvoiceDetail>> GetAll()

@@ -85,10 +85,10 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<int> GetDefaultRatePlan(int tenantId)
         {
-            var x = await _ratePlanForDropDownService.GetAll("RatePlans/GetDefaultRatePlan/" + tenantId.ToString());
-            if(x.Any())
+            var ratePlans = await _ratePlanForDropDownService.GetAll("RatePlans/GetDefaultRatePlan/" + tenantId.ToString());
+            if(ratePlans.Any())
             {
-                return x.FirstOrDefault().Id;
+                return ratePlans.FirstOrDefault().Id;
             }
             return 0;
         }

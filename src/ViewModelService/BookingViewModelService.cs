@@ -15,11 +15,11 @@ public class BookingViewModelService : IBookingViewModelService
     private IBookingRoomMappingService _bookingRoomMappingService;
     private IRoomService _roomService;
     private IStayPriceService _stayPriceService;
-    private IBookingServiceService _bookingService_Service;
+    private IBookingServiceService _bookingServiceService;
     private IServices _services;
     private IQuotationService _quotationService;
 
-    public BookingViewModelService(IBookingService bookingService,ICustomerService customerService,IRoomByDateService roomByDateService,IBookingRoomMappingService bookingRoomMappingService,IRoomService roomService,IStayPriceService stayPriceService,IBookingServiceService bookedService, IServices service, IQuotationService quotationService)
+    public BookingViewModelService(IBookingService bookingService,ICustomerService customerService,IRoomByDateService roomByDateService,IBookingRoomMappingService bookingRoomMappingService,IRoomService roomService,IStayPriceService stayPriceService,IBookingServiceService bookingServiceService, IServices service, IQuotationService quotationService)
     {
         _bookingService = bookingService;
         _customerService = customerService;
@@ -27,7 +27,7 @@ public class BookingViewModelService : IBookingViewModelService
         _bookingRoomMappingService = bookingRoomMappingService;
         _roomService = roomService;
         _stayPriceService = stayPriceService;
-        _bookingService_Service = bookedService;
+        _bookingServiceService = bookingServiceService;
         _services = service;
         _quotationService = quotationService;
     }
@@ -228,24 +228,24 @@ public class BookingViewModelService : IBookingViewModelService
         {
             if (booking.Id > 0)
             {
-                await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 17);
+                await _bookingServiceService.DeleteBookingServiceByBookingId(booking.Id, 17);
             }
             int count = booking.Guests.Value + booking.Kids.Value;
-            var (x, z) = await AddBookingService(booking.Id, booking.FromDate.Value, booking.ToDate.Value, count, 17, userId);
-            grandServiceTotal += x;
-            grandServiceVatTotal += z;
+            var (serviceTotal, serviceVat) = await AddBookingService(booking.Id, booking.FromDate.Value, booking.ToDate.Value, count, 17, userId);
+            grandServiceTotal += serviceTotal;
+            grandServiceVatTotal += serviceVat;
             await AddBookingHistory(booking.Id, $"{count} Breakfast added by {userName}", propertyId, tenantId);
         }
         if (booking.Board == 4 || booking.Board == 5)
         {
             if (booking.Id > 0)
             {
-                await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 97);
+                await _bookingServiceService.DeleteBookingServiceByBookingId(booking.Id, 97);
             }
             int count = booking.Guests.Value + booking.Kids.Value;
-            var (x, z) = await AddBookingService(booking.Id, booking.FromDate.Value, booking.ToDate.Value, count, 97,userId);
-            grandServiceTotal += x;
-            grandServiceVatTotal += z;
+            var (serviceTotal, serviceVat) = await AddBookingService(booking.Id, booking.FromDate.Value, booking.ToDate.Value, count, 97,userId);
+            grandServiceTotal += serviceTotal;
+            grandServiceVatTotal += serviceVat;
             await AddBookingHistory(booking.Id, $"{count} Dinner added by {userName}", propertyId, tenantId);
         }
 
@@ -253,27 +253,27 @@ public class BookingViewModelService : IBookingViewModelService
         {
             if (booking.Id > 0)
             {
-                await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 103);
+                await _bookingServiceService.DeleteBookingServiceByBookingId(booking.Id, 103);
             }
             int count = booking.Guests.Value + booking.Kids.Value;
-            var (x, z) = await AddBookingService(booking.Id, booking.FromDate.Value, booking.ToDate.Value, count, 103,userId);
-            grandServiceTotal += x;
-            grandServiceVatTotal += z;
+            var (serviceTotal, serviceVat) = await AddBookingService(booking.Id, booking.FromDate.Value, booking.ToDate.Value, count, 103,userId);
+            grandServiceTotal += serviceTotal;
+            grandServiceVatTotal += serviceVat;
             await AddBookingHistory(booking.Id, $"{count} Lunch added by {userName}", propertyId, tenantId);
         }
         if (booking.Id > 0 && booking.Board != 3 && booking.Board != 5 && booking.Board != 4)
         {
-            await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 17);
-            await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 97);
-            await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 103);
+            await _bookingServiceService.DeleteBookingServiceByBookingId(booking.Id, 17);
+            await _bookingServiceService.DeleteBookingServiceByBookingId(booking.Id, 97);
+            await _bookingServiceService.DeleteBookingServiceByBookingId(booking.Id, 103);
         }
         if (booking.Id > 0 && booking.Board == 3)
         {
-            await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 97);
+            await _bookingServiceService.DeleteBookingServiceByBookingId(booking.Id, 97);
         }
         if (booking.Id > 0 && (booking.Board == 3 || booking.Board == 5))
         {
-            await _bookingService_Service.DeleteBookingServiceByBookingId(booking.Id, 103);
+            await _bookingServiceService.DeleteBookingServiceByBookingId(booking.Id, 103);
         }
         // Discount is subtracted before VAT so that VAT is taken from the discounted room price.
         // The meal totals and their own VAT are then added on top.
@@ -324,7 +324,7 @@ public class BookingViewModelService : IBookingViewModelService
         {
             // The stored total has the discount taken off and the old meals added. Both are undone
             // first, as the rebuild takes the discount off again and adds the new meals.
-            booking.TotalPayable += booking.Discount - (await _bookingService_Service.GetAll()).Where(x => x.BookingId == booking.Id && x.ServiceId is 17 or 97 or 103).Sum(x => x.TotalAmount);
+            booking.TotalPayable += booking.Discount - (await _bookingServiceService.GetAll()).Where(x => x.BookingId == booking.Id && x.ServiceId is 17 or 97 or 103).Sum(x => x.TotalAmount);
             await CreateBoardServices(userName, userId, booking.TenantId, booking.Property, currentVatPercent, booking);
         }
         var bookingRoom = await _bookingService.GetBookingRoomMapping(booking.Id);
@@ -429,7 +429,7 @@ public class BookingViewModelService : IBookingViewModelService
                 VAT = vatAmt,
                 CreatedBy = userId
             };
-            await _bookingService_Service.Post(bService);
+            await _bookingServiceService.Post(bService);
             totalServiceCharge += bService.TotalAmount;
             totalVatCharge += bService.VAT;
         }
@@ -446,7 +446,7 @@ public class BookingViewModelService : IBookingViewModelService
         int? noOfPerson, int? noOfNights,
         decimal? totalAmount, decimal? totalPaid,decimal currentVatPercent,string userName)
     {
-        var ecoTax = await _bookingService_Service.GetEcoTaxByBookingId(bookingId);
+        var ecoTax = await _bookingServiceService.GetEcoTaxByBookingId(bookingId);
         if (ecoTax == null)
         {
             var ecoTaxAdd =  new EcoTax
@@ -458,7 +458,7 @@ public class BookingViewModelService : IBookingViewModelService
                         TotalPaid = totalPaid.GetValueOrDefault()
                     }
                 ;
-            var ecoT= await _bookingService_Service.AddEcoTax(ecoTaxAdd);
+            var ecoT= await _bookingServiceService.AddEcoTax(ecoTaxAdd);
             
             EcoTaxMapping ecoTaxMapping = new EcoTaxMapping
             {
@@ -467,7 +467,7 @@ public class BookingViewModelService : IBookingViewModelService
                 TotalAmount = totalAmount.GetValueOrDefault(),
             };
             
-            await _bookingService_Service.AddEcoTaxMapping(ecoTaxMapping);
+            await _bookingServiceService.AddEcoTaxMapping(ecoTaxMapping);
         }
         else
         {   EcoTaxMapping ecoTaxMapping = new EcoTaxMapping
@@ -476,12 +476,12 @@ public class BookingViewModelService : IBookingViewModelService
             NoOfPerson = noOfPerson.GetValueOrDefault(), Price = price.GetValueOrDefault(),
             TotalAmount = totalAmount.GetValueOrDefault(),
         };
-            await _bookingService_Service.AddEcoTaxMapping(ecoTaxMapping);
+            await _bookingServiceService.AddEcoTaxMapping(ecoTaxMapping);
             ecoTax.TotalPayable += totalAmount.GetValueOrDefault();
             ecoTax.BillDate = billDate ?? DateTime.Now;
             ecoTax.PaymentMethodId = paymentMethodId.GetValueOrDefault();
             ecoTax.TotalPaid = totalPaid.GetValueOrDefault();
-            await _bookingService_Service.UpdateEcoTax(ecoTax, ecoTax.Id);
+            await _bookingServiceService.UpdateEcoTax(ecoTax, ecoTax.Id);
         }
         var bookEcoTax = await _bookingService.GetBookingForEdit(bookingId);
         
