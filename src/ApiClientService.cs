@@ -374,9 +374,8 @@ namespace CM.ApiClient
             {
                 client.DefaultRequestHeaders.Add("Authorization", authValue);
             }
-            // Always sent, even when the session has no tenant; joining a one-element array yields
-            // the value itself, or an empty header value when it is null.
-            client.DefaultRequestHeaders.Add("CurrentTenantId", string.Join(",", [currentTenantId]));
+            // Always sent, even when the session has no tenant, then with an empty value.
+            client.DefaultRequestHeaders.Add("CurrentTenantId", currentTenantId);
             if (!string.IsNullOrWhiteSpace(selectedPropertyId))
             {
                 client.DefaultRequestHeaders.Add("SelectedPropertyId", selectedPropertyId);

@@ -110,11 +110,11 @@ namespace CM.ApiClient
                 return false;
             }
             ApiResponse<bool>? apiResponse = await response.Content.ReadFromJsonAsync<ApiResponse<bool>>();
-            if (apiResponse == null || apiResponse.Data == null)
+            if (apiResponse == null)
             {
                 return false;
             }
-            return Convert.ToBoolean(apiResponse.Data);
+            return apiResponse.Data;
         }
         private void AddHeaderValues(HttpClient client)
         {
@@ -133,9 +133,7 @@ namespace CM.ApiClient
             // by nothing.
             var authValue = "Bearer " + bearerToken;
             client.DefaultRequestHeaders.Add("Authorization", authValue);
-            // With a single string argument the join gives back that same value, so the header
-            // carries the stored tenant id as it is.
-            client.DefaultRequestHeaders.Add("CurrentTenantId", string.Join(",", tenantId));
+            client.DefaultRequestHeaders.Add("CurrentTenantId", tenantId);
             client.DefaultRequestHeaders.Add("SelectedPropertyId", propertyId);
             client.DefaultRequestHeaders.Add("UserId", userId);
         }

@@ -108,8 +108,7 @@ namespace CM.ApiClient
             var userId = _httpContextAccessor.HttpContext.Session.GetString("userId");
             var header = "Bearer " + token;
             client.DefaultRequestHeaders.Add("Authorization", header);
-            // string.Join over a single string returns that string unchanged.
-            client.DefaultRequestHeaders.Add("CurrentTenantId", string.Join(",",tenantId));
+            client.DefaultRequestHeaders.Add("CurrentTenantId", tenantId);
             client.DefaultRequestHeaders.Add("SelectedPropertyId", propertyId);
             client.DefaultRequestHeaders.Add("UserId", userId);
         }

@@ -58,10 +58,7 @@ namespace CM.ApiClient
 
         public async Task<decimal> GetServiceCostForHbs(int quantity, int noOfDays, int boardId)
         {
-            // The string client's GetDecimal result is converted again so the method always
-            // returns decimal.
-            var res = await _stringService.GetDecimal("Hbs/GetServiceCostForHbs/"+quantity+"/"+noOfDays+"/"+boardId);
-            return Convert.ToDecimal(res);
+            return await _stringService.GetDecimal("Hbs/GetServiceCostForHbs/"+quantity+"/"+noOfDays+"/"+boardId);
         }
         public async Task<IEnumerable<Country>> GetCountries()
         {

@@ -67,16 +67,14 @@ namespace CM.ApiClient
         public async Task<List<HmsDashboardAvailableRooms1>> GetAvailableRoomsForDashboard()
         {
             var availableRooms = new List<HmsDashboardAvailableRooms1>();
-            var res = await _roomTypeService.GetRoomsWithBoardTypeAndProperty();
             var vm = new RoomViewModel();
-            vm.RoomTypes = res.ToList();
+            vm.RoomTypes = (await _roomTypeService.GetRoomsWithBoardTypeAndProperty()).ToList();
             //get  current date and next 6 day
             var currentDate = DateTime.Now;
             // Adds 6 to get a seven-day inclusive window, today plus six.
             var enddate = currentDate.AddDays(6);
             //list of distinct day and room count by date for next 7 days
-            var res2 = await _roomByDateService.GetRoomByDatesWithRange(currentDate, enddate);
-            vm.RoomByDates = res2.ToList();
+            vm.RoomByDates = (await _roomByDateService.GetRoomByDatesWithRange(currentDate, enddate)).ToList();
 
             foreach (var room in vm.RoomTypes)
             {
@@ -89,8 +87,6 @@ namespace CM.ApiClient
                 for (int i = 0; i < 7; i++)
                 {
                     DateTime date = currentDate.AddDays(i);
-                    // This value is not used by the branches below.
-                    var day = date.ToString("ddd").ToLower();
                     // Makes one API call per room type per day, so 5 room types make 35 sequential
                     // requests.
                     var noOfReservedRooms = await GetNoOfReservations(date, room.Id);

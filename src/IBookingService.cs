@@ -1,5 +1,4 @@
 using CM.Domain;
-using static System.Collections.Specialized.BitVector32;
 
 namespace CM.ApiClient
 {

@@ -61,8 +61,7 @@ namespace CM.ApiClient
         /// </summary>
         public async Task<int> Post(Quotation model)
         {
-            var x = await _quotationService.PostData("Quotations", model);
-            return x.Id;
+            return (await _quotationService.PostData("Quotations", model)).Id;
         }
 
         public async Task<bool> Put(Quotation model, int? id)

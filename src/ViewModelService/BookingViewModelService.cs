@@ -84,7 +84,7 @@ public class BookingViewModelService : IBookingViewModelService
             decimal? totalPayable = 0;
             string[] roomSplit = room.Split('-');
             // The price lookup key is the room id with the suffix "_1".
-            string roomNo = roomSplit[1]+"_"+"1";
+            string roomNo = roomSplit[1] + "_1";
             var priceByDate = await _roomByDateService.GetRoomPriceByDatesWithRange(bookingViewModel.NewBooking.FromDate, bookingViewModel.NewBooking.ToDate,roomNo,bookingViewModel.NewBooking.RatePlan.GetValueOrDefault());
             var rate = priceByDate.Amount;
             // A fifth part overrides the looked-up price with the rate typed in.
@@ -198,7 +198,7 @@ public class BookingViewModelService : IBookingViewModelService
                     int person = booking.Guests.Value;
                     double amt = days * person * 0.5;
                     decimal totalAmt = Convert.ToDecimal(amt > (person * 5) ? (person * 5) : amt);
-                    await AddEcoTax(booking.Id, booking.FromDate, 0,Convert.ToDecimal(0.5), person, days, totalAmt, 0, currentVatPercent, userName);
+                    await AddEcoTax(booking.Id, booking.FromDate, 0,0.5m, person, days, totalAmt, 0, currentVatPercent, userName);
                 }
             }
         }
