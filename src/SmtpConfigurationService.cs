@@ -5,8 +5,7 @@ using System.Threading.Tasks;
 namespace CM.ApiClient
 {
     /// <summary>
-    /// Client for mail server settings stored under the SmtpConfigs route; the class name differs
-    /// from the file name.
+    /// Client for mail server settings stored under the SmtpConfigs route.
     /// </summary>
     public class SmtpConfigurationService : ISmtpConfigurationService
     {
